@@ -1,0 +1,131 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace WindowsApplication1;
+
+public class MnemonicTabControl : TabControl
+{
+	private IContainer components;
+
+	private const int selfoc = 17;
+
+	private const int sel = 1;
+
+	private const int notsf = -50;
+
+	public MnemonicTabControl()
+	{
+		InitializeComponent();
+		// Owner drawing is what makes OnDrawItem paint the hotkey underline and the rotated
+		// captions.
+		DrawMode = TabDrawMode.OwnerDrawFixed;
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing)
+		{
+			if (components != null)
+			{
+				components.Dispose();
+			}
+		}
+		base.Dispose(disposing);
+	}
+
+	[DebuggerStepThrough]
+	private void InitializeComponent()
+	{
+		components = new Container();
+	}
+
+	/// <summary>
+	/// Alt plus a caption's &amp;-marked letter selects the first matching tab and focuses the
+	/// control.
+	/// </summary>
+	protected override bool ProcessMnemonic(char charCode)
+	{
+		foreach (TabPage tabPage in TabPages)
+		{
+			if (Control.IsMnemonic(charCode, tabPage.Text))
+			{
+				SelectedTab = tabPage;
+				Focus();
+				return true;
+			}
+		}
+		return false;
+	}
+
+	protected override void OnDrawItem(DrawItemEventArgs e)
+	{
+		base.OnDrawItem(e);
+		Graphics graphics = e.Graphics;
+		// Left and Right follow Bottom in TabAlignment, so this is true only for vertical tabs.
+		bool flag = Alignment > TabAlignment.Bottom;
+		int num = 1;
+		if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
+		{
+			// The selected caption is drawn one pixel higher than the others.
+			num = -1;
+		}
+		StringFormat stringFormat = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip);
+		StringFormat stringFormat2 = stringFormat;
+		stringFormat2.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
+		stringFormat2.Alignment = StringAlignment.Center;
+		stringFormat2.LineAlignment = StringAlignment.Center;
+		stringFormat2 = null;
+		Rectangle bounds = e.Bounds;
+		RectangleF layoutRectangle;
+		if (flag)
+		{
+			checked
+			{
+				Matrix transform = new Matrix();
+				// Rotating 270° about the tab corner makes the text run bottom to top. The
+				// translation and the TabPages[0].Top offset bring it back over the tab, and width
+				// and height swap to match. At least one page must exist.
+				transform.Translate(0f, bounds.Height - TabPages[0].Top);
+				transform.RotateAt(270f, new PointF(bounds.X, bounds.Y));
+				graphics.Transform = transform;
+				layoutRectangle = new RectangleF(bounds.Left - TabPages[0].Top, bounds.Top + num, bounds.Height, bounds.Width);
+			}
+		}
+		else
+		{
+			layoutRectangle = new RectangleF(bounds.X, checked(bounds.Y + num), bounds.Width, bounds.Height);
+		}
+		// -50 clears Grayed, Focus and Default. The rest must then be exactly Disabled (4) or
+		// exactly HotLight (64), so a selected tab keeps MenuText.
+		int state = (int)e.State & notsf;
+		Color color;
+		if (state == 4)
+		{
+			color = SystemColors.GrayText;
+		}
+		else if (state == 64)
+		{
+			color = SystemColors.HotTrack;
+		}
+		else
+		{
+			color = SystemColors.MenuText;
+		}
+		Brush brush = new SolidBrush(color);
+		graphics.DrawString(TabPages[e.Index].Text, Font, brush, layoutRectangle, stringFormat);
+		if (flag)
+		{
+			// Reset so the focus rectangle is drawn unrotated.
+			graphics.ResetTransform();
+		}
+		if ((e.State & (DrawItemState.Focus | DrawItemState.Selected)) == (DrawItemState.Focus | DrawItemState.Selected))
+		{
+			ControlPaint.DrawFocusRectangle(graphics, Rectangle.Inflate(e.Bounds, -1, -1));
+		}
+		stringFormat.Dispose();
+	}
+}
