@@ -571,6 +571,14 @@ namespace WindowsApplication1
         }
     }
     /// <summary>
+    /// A register pair with a third byte whose meaning the step gives: the bits to take or
+    /// change, or a delay.
+    /// </summary>
+    public class BRegister : Register
+    {
+        public byte Mark;
+    }
+    /// <summary>
     /// A named register set that is loaded from and saved to XML with a "Product" root.
     /// </summary>
     public class Product

@@ -930,6 +930,340 @@ namespace WindowsApplication1
             {
             }
         }
+        public string trimallandLcase(string s)
+        {
+            return Strings.LCase(Functions.Trimall(s));
+        }
+
+        private void addtopage(string page, Control control)
+        {
+            TabUser.TabOutput.TabPages[(int)Math.Round(Conversion.Val(page))].Controls.Add(control);
+        }
+
+        /// <summary>
+        /// Builds the screen from a .cpmu file: "[kind]" starts an element and "key = value" lines
+        /// fill it; registers and bits are named by their hex address. "[name]" of a sequence
+        /// (basic, program, exprogram, load, exload, open, savetext, exsavetext, saveiact,
+        /// exsaveiact, exread, exwrite) takes steps as "step = value", and so does a [button].
+        /// </summary>
+        public void inifile(string path)
+        {
+            if (path == "")
+            {
+                MessageBox.Show("No .cpmu file was found in " + System.IO.Directory.GetCurrentDirectory() + ".", "EldeRex Evaluation Platform");
+                return;
+            }
+            Addresscontrol = new CAddress();
+            Varies.Reset();
+            string section = "";
+            foreach (string line in System.IO.File.ReadAllLines(path))
+            {
+                string s = Mcalculator.STR_TAB(line);
+                if (s.StartsWith("["))
+                {
+                    section = trimallandLcase(s.Trim('[', ']'));
+                    switch (section)
+                    {
+                        case "register":
+                            address.Add(0);
+                            register.Add(0);
+                            defaultvalue.Add(0);
+                            Level.Add(0);
+                            mark.Add(0xFF);
+                            rwType.Add((byte)globalfunction.BitType.RW);
+                            break;
+                        case "group":
+                            number_groupbox = number_groupbox + 1;
+                            groupbo = (Cgroup[])Utils.CopyArray(groupbo, new Cgroup[number_groupbox + 1]);
+                            groupbo[number_groupbox] = new Cgroup();
+                            break;
+                        case "checkbox":
+                            number_checkbox = number_checkbox + 1;
+                            checkbo = (Ccheckbox[])Utils.CopyArray(checkbo, new Ccheckbox[number_checkbox + 1]);
+                            checkbo[number_checkbox] = new Ccheckbox();
+                            checkbo[number_checkbox].check.ContextMenuStrip = mnuRW;
+                            break;
+                        case "combo":
+                            number_combobox = number_combobox + 1;
+                            combobo = (Ccombo[])Utils.CopyArray(combobo, new Ccombo[number_combobox + 1]);
+                            combobo[number_combobox] = new Ccombo();
+                            combobo[number_combobox].combo.ContextMenuStrip = mnuRW;
+                            break;
+                        case "textbox":
+                            number_textbox = number_textbox + 1;
+                            textbo = (Ctextbox[])Utils.CopyArray(textbo, new Ctextbox[number_textbox + 1]);
+                            textbo[number_textbox] = new Ctextbox();
+                            textbo[number_textbox].textbo.ContextMenuStrip = mnuRW;
+                            break;
+                        case "bitbutton":
+                            number_buttontext = number_buttontext + 1;
+                            Buttontext = (CButtontext[])Utils.CopyArray(Buttontext, new CButtontext[number_buttontext + 1]);
+                            Buttontext[number_buttontext] = new CButtontext();
+                            Buttontext[number_buttontext].butto.ContextMenuStrip = mnuRW;
+                            Buttontext[number_buttontext].textbo.ContextMenuStrip = mnuRW;
+                            break;
+                        case "label":
+                            ListLabel.Add(new CLabel() { lab = new Label() { AutoSize = true, BackColor = Color.Transparent } });
+                            break;
+                        case "caltext":
+                            cTexts.Add(new CalText());
+                            break;
+                        case "varlabel":
+                            varLabels.Add(new varLabel());
+                            varLabels[varLabels.Count - 1].lb.ContextMenuStrip = mnuRW;
+                            break;
+                        case "input":
+                            inTexts.Add(new inputText());
+                            break;
+                        case "param":
+                            @params.Add(new param());
+                            break;
+                        case "button":
+                            buttons.Add(new Cbutton());
+                            break;
+                    }
+                    continue;
+                }
+                int eq = Strings.InStr(s, "=");
+                if (eq < 1)
+                {
+                    continue;
+                }
+                string key = trimallandLcase(Strings.Left(s, eq - 1));
+                string v = Strings.Trim(Strings.Mid(s, eq + 1));
+                int r = register.Count - 1;
+                Control c;
+                switch (section)
+                {
+                    case "basic": program.AddBasic(key, v); continue;
+                    case "program": program.AddProgram(key, v); continue;
+                    case "exprogram": program.AddExProgram(key, v); continue;
+                    case "load": program.AddLoad(key, v); continue;
+                    case "exload": program.AddExLoad(key, v); continue;
+                    case "open": program.AddOpen(key, v); continue;
+                    case "savetext": program.AddSaveText(key, v); continue;
+                    case "exsavetext": program.AddExSaveText(key, v); continue;
+                    case "saveiact": program.AddSaveIact(key, v); continue;
+                    case "exsaveiact": program.AddExSaveIact(key, v); continue;
+                    case "exread": program.AddExRead(key, v); continue;
+                    case "exwrite": program.AddExWrite(key, v); continue;
+                }
+                switch (section + "." + key)
+                {
+                    case "product.name": lbname.Text = v; break;
+                    case "product.pages":
+                        string[] tabname = Strings.Split("," + v, ",");
+                        TabUser.setup(tabname, tabname.Length);
+                        break;
+                    case "product.itemsize": TabUser.SetItemSize(Mcalculator.topoint(v)); break;
+                    case "product.protectaddr": protectAddr = Mfunction.HexToByte(v); break;
+                    case "product.protectvalue": protectValue = Mfunction.HexToByte(v); break;
+                    case "product.i2caddress": Addresscontrol.addvalue(v); break;
+                    case "product.i2cdefault": Addresscontrol.SetDefault(v); break;
+
+                    case "register.address": address[r] = Mfunction.HexToByte(v); break;
+                    case "register.default": defaultvalue[r] = Mfunction.HexToByte(v); register[r] = defaultvalue[r]; break;
+                    case "register.level": Level[r] = (byte)Math.Round(Conversion.Val(v)); break;
+                    case "register.mark": mark[r] = Mfunction.HexToByte(v); break;
+                    case "register.rwtype": rwType[r] = (byte)(globalfunction.BitType)Enum.Parse(typeof(globalfunction.BitType), v, true); break;
+
+                    case "group.page": addtopage(v, groupbo[number_groupbox].group); groupbo[number_groupbox].group.SendToBack(); break;
+                    case "group.text": groupbo[number_groupbox].addtext(v); break;
+                    case "group.location": groupbo[number_groupbox].addlocate(v); break;
+                    case "group.size": groupbo[number_groupbox].addsize(v); break;
+                    case "group.level": groupbo[number_groupbox].level = (byte)Math.Round(Conversion.Val(v)); break;
+
+                    case "checkbox.page": addtopage(v, checkbo[number_checkbox].check); break;
+                    case "checkbox.text": checkbo[number_checkbox].check.Text = v; break;
+                    case "checkbox.register": checkbo[number_checkbox].register = address.IndexOf(Mfunction.HexToByte(v)); break;
+                    case "checkbox.mark": checkbo[number_checkbox].mark = Mfunction.HexToByte(v); break;
+                    case "checkbox.location": checkbo[number_checkbox].check.Location = Mcalculator.topoint(v); break;
+                    case "checkbox.size": checkbo[number_checkbox].addsize(v); break;
+                    case "checkbox.level": checkbo[number_checkbox].level = (byte)Math.Round(Conversion.Val(v)); break;
+
+                    case "combo.page": addtopage(v, combobo[number_combobox].combo); break;
+                    case "combo.bits": combobo[number_combobox].bits = BIT_CLASS.String2Bits(v); break;
+                    case "combo.items": combobo[number_combobox].addvalue(v); break;
+                    case "combo.location": combobo[number_combobox].combo.Location = Mcalculator.topoint(v); break;
+                    case "combo.size": combobo[number_combobox].addsize(v); break;
+                    case "combo.level": combobo[number_combobox].level = (byte)Math.Round(Conversion.Val(v)); break;
+
+                    case "textbox.page": addtopage(v, textbo[number_textbox].textbo); break;
+                    case "textbox.bits": textbo[number_textbox].bits = BIT_CLASS.String2Bits(v); break;
+                    case "textbox.items": textbo[number_textbox].addarr(v); break;
+                    case "textbox.location": textbo[number_textbox].textbo.Location = Mcalculator.topoint(v); break;
+                    case "textbox.size": textbo[number_textbox].textbo.Size = (Size)Mcalculator.topoint(v); break;
+                    case "textbox.level": textbo[number_textbox].level = (byte)Math.Round(Conversion.Val(v)); break;
+
+                    case "bitbutton.page": addtopage(v, Buttontext[number_buttontext].textbo); addtopage(v, Buttontext[number_buttontext].butto); break;
+                    case "bitbutton.name": Buttontext[number_buttontext].addname(v); Buttontext[number_buttontext].butto.Text = v; break;
+                    case "bitbutton.register": Buttontext[number_buttontext].register = address.IndexOf(Mfunction.HexToByte(v)); break;
+                    case "bitbutton.mark": Buttontext[number_buttontext].mark = Mfunction.HexToByte(v); break;
+                    case "bitbutton.origin": Buttontext[number_buttontext].addnewlocate(v); break;
+                    case "bitbutton.button": Buttontext[number_buttontext].locatebutton(v); break;
+                    case "bitbutton.buttonsize": Buttontext[number_buttontext].sizebutton(v); break;
+                    case "bitbutton.text": Buttontext[number_buttontext].locatetext(v); break;
+                    case "bitbutton.textsize": Buttontext[number_buttontext].sizetextbox(v); break;
+                    case "bitbutton.enable": Buttontext[number_buttontext].visiblebutton(v); break;
+                    case "bitbutton.level": Buttontext[number_buttontext].level = (byte)Math.Round(Conversion.Val(v)); break;
+                    case "bitbutton.levelenable": Buttontext[number_buttontext].levelEnable = (byte)Math.Round(Conversion.Val(v)); break;
+                    case "bitbutton.readonly": Buttontext[number_buttontext].isReadOnly = Conversions.ToBoolean(v); break;
+
+                    case "label.page": addtopage(v, ListLabel[ListLabel.Count - 1].lab); break;
+                    case "label.text": ListLabel[ListLabel.Count - 1].lab.Text = v; break;
+                    case "label.location": ListLabel[ListLabel.Count - 1].lab.Location = Mcalculator.topoint(v); break;
+                    case "label.fontname": c = ListLabel[ListLabel.Count - 1].lab; SetFontName(ref c, v); break;
+                    case "label.fontsize": c = ListLabel[ListLabel.Count - 1].lab; SetFontSize(ref c, v); break;
+                    case "label.fontstyle": c = ListLabel[ListLabel.Count - 1].lab; SetFontStyle(ref c, v); break;
+                    case "label.level": ListLabel[ListLabel.Count - 1].level = (byte)Math.Round(Conversion.Val(v)); break;
+
+                    case "caltext.page": addtopage(v, cTexts[cTexts.Count - 1].textbo); break;
+                    case "caltext.name": cTexts[cTexts.Count - 1].name = v; break;
+                    case "caltext.expr": cTexts[cTexts.Count - 1].expr = v; break;
+                    case "caltext.location": cTexts[cTexts.Count - 1].textbo.Location = Mcalculator.topoint(v); break;
+                    case "caltext.size": cTexts[cTexts.Count - 1].textbo.Size = (Size)Mcalculator.topoint(v); break;
+
+                    case "varlabel.page": addtopage(v, varLabels[varLabels.Count - 1].lb); break;
+                    case "varlabel.name": varLabels[varLabels.Count - 1].name = v; break;
+                    case "varlabel.bits": varLabels[varLabels.Count - 1].bits = BIT_CLASS.String2Bits(v); break;
+                    case "varlabel.items": varLabels[varLabels.Count - 1].addarr(v); break;
+                    case "varlabel.location": varLabels[varLabels.Count - 1].lb.Location = Mcalculator.topoint(v); break;
+                    case "varlabel.level": varLabels[varLabels.Count - 1].level = (byte)Math.Round(Conversion.Val(v)); break;
+
+                    case "input.name": inTexts[inTexts.Count - 1].name = v; break;
+                    case "input.value": inTexts[inTexts.Count - 1].value = v; break;
+                    case "input.unit": inTexts[inTexts.Count - 1].unit = v; break;
+                    case "input.caption": inTexts[inTexts.Count - 1].caption = v; break;
+
+                    case "param.name": @params[@params.Count - 1].name = v; break;
+                    case "param.value": @params[@params.Count - 1].value = v; break;
+
+                    case "button.page": addtopage(v, buttons[buttons.Count - 1].butto); break;
+                    case "button.name": buttons[buttons.Count - 1].name = v; buttons[buttons.Count - 1].butto.Text = v; break;
+                    case "button.location": buttons[buttons.Count - 1].butto.Location = Mcalculator.topoint(v); break;
+                    case "button.size": buttons[buttons.Count - 1].butto.Size = (Size)Mcalculator.topoint(v); break;
+                    default:
+                        if (section == "button")
+                        {
+                            buttons[buttons.Count - 1].execs.AddNew(key, v);
+                        }
+                        break;
+                }
+            }
+            // Saved inputs come back before the variables take their values.
+            openSetting();
+            foreach (param p in @params)
+            {
+                Varies.Add(p.name, Conversion.Val(p.value));
+            }
+            foreach (inputText it in inTexts)
+            {
+                Varies.Add(it.name, Conversion.Val(it.value));
+            }
+            foreach (Varial va in Varies.Item)
+            {
+                va.operation = upall;
+            }
+            upall();
+        }
+
+        /// <summary>
+        /// Shows FRMACT.register in every control built by inifile.
+        /// </summary>
+        public void upall()
+        {
+            for (int i = 0; i <= number_checkbox; i++)
+            {
+                checkbo[i].tab_to_check();
+            }
+            for (int i = 0; i <= number_combobox; i++)
+            {
+                combobo[i].tab_to_combo();
+            }
+            for (int i = 0; i <= number_buttontext; i++)
+            {
+                Buttontext[i].tab_to_text();
+            }
+            for (int i = 0; i <= number_textbox; i++)
+            {
+                textbo[i].tab_to_text();
+            }
+            foreach (varLabel vl in varLabels)
+            {
+                vl.tab_to_text();
+            }
+            foreach (CalText ct in cTexts)
+            {
+                ct.update();
+            }
+        }
+
+        /// <summary>
+        /// The toolbar buttons in the order of their images in ImageList1: each has its normal
+        /// image at 2 * i and its hover image right after it.
+        /// </summary>
+        private Button[] toolbar()
+        {
+            return new Button[] { Btread, Btwrite, Bthelp, btabout, btnLoad, btnSave, btnOpen, btnProgram };
+        }
+
+        private void Bt_MouseHover(object sender, EventArgs e)
+        {
+            int i = Array.IndexOf(toolbar(), sender);
+            if (i >= 0)
+            {
+                ((Button)sender).BackgroundImage = ImageList1.Images[2 * i + 1];
+            }
+        }
+
+        private void Bt_MouseLeave(object sender, EventArgs e)
+        {
+            int i = Array.IndexOf(toolbar(), sender);
+            if (i >= 0)
+            {
+                ((Button)sender).BackgroundImage = ImageList1.Images[2 * i];
+            }
+        }
+
+        // The level of the dongle's ID pin, sent again on every connect.
+        private bool idLevel;
+
+        public void IDSET(bool v)
+        {
+            idLevel = v;
+            IDOUT();
+        }
+
+        public void IDOUT()
+        {
+            Mfunction.USBDEVICE.WriteToBulk(new byte[3] { 0x23, 0x01, (byte)(idLevel ? 1 : 0) });
+        }
+
+        /// <summary>
+        /// Sets the register whose address matches; the caller refreshes the screen.
+        /// </summary>
+        public void UpdateByte(byte addr, byte value)
+        {
+            int i = address.IndexOf(addr);
+            if (i >= 0)
+            {
+                register[i] = value;
+            }
+        }
+
+        /// <summary>
+        /// 1 when bit number bit of register[registerIndex] is set, else 0.
+        /// </summary>
+        public int register_value_datagrid(byte bit, int registerIndex)
+        {
+            return (register[registerIndex] >> bit) & 1;
+        }
+
+        private void btResistor_Click(object sender, EventArgs e)
+        {
+            My.MyProject.Forms.frmSetting.ShowDialog();
+        }
+
         public bool isProtect()
         {
             // A negative protectAddr or protectValue counts as not set and turns protection off,

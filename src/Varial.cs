@@ -222,5 +222,17 @@ namespace WindowsApplication1
                 }
             }
         }
+
+        [global::Microsoft.VisualBasic.HideModuleNameAttribute(), global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+        internal static class MySettingsProperty
+        {
+            internal static MySettings Settings
+            {
+                get
+                {
+                    return MySettings.Default;
+                }
+            }
+        }
     }
 }

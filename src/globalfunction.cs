@@ -301,14 +301,14 @@ namespace WindowsApplication1
                         // skipped. Otherwise the token is tried as a bit-field name.
                         if (IsNumber(variables[i]) == false)
                         {
-                            Cbits b = BIT_CLASS.String2Bits(variables[i]);
+                            Sbits b = BIT_CLASS.String2Bits(variables[i]);
 
-                            // Only a non-null Cbits with at least one item supplies a value.
+                            // Only a non-null Sbits with at least one item supplies a value.
                             // Anything else passes through ReplaceRegister, which returns the
                             // token unchanged.
-                            if (b != null && b.items.Count > 0)
+                            if (b != null && b.Items.Count > 0)
                             {
-                                variables[i] = Conversions.ToString(b.GetValue());
+                                variables[i] = Conversions.ToString(b.GetBitsvalue());
                             }
                             else
                             {
@@ -352,11 +352,11 @@ namespace WindowsApplication1
 
                         if (IsNumber(variables[i]) == false)
                         {
-                            Cbits b = BIT_CLASS.String2Bits(variables[i]);
+                            Sbits b = BIT_CLASS.String2Bits(variables[i]);
 
-                            if (b != null && b.items.Count > 0)
+                            if (b != null && b.Items.Count > 0)
                             {
-                                variables[i] = Conversions.ToString(b.GetValue());
+                                variables[i] = Conversions.ToString(b.GetBitsvalue());
                             }
                             else
                             {

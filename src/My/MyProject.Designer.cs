@@ -105,6 +105,29 @@ namespace WindowsApplication1.My {
             }
             
             [DebuggerHidden()]
+            private static T Create__Instance__<T>(T Instance)
+                        where T : Form, new() {
+                if (((Instance == null) || Instance.IsDisposed)) {
+                    if ((m_FormBeingCreated == null)) {
+                        m_FormBeingCreated = new Hashtable();
+                    }
+                    if (m_FormBeingCreated.ContainsKey(typeof(T))) {
+                        throw new InvalidOperationException("The form " + typeof(T).Name + " is being created from its own constructor.");
+                    }
+                    m_FormBeingCreated.Add(typeof(T), null);
+                    try {
+                        return new T();
+                    }
+                    finally {
+                        m_FormBeingCreated.Remove(typeof(T));
+                    }
+                }
+                else {
+                    return Instance;
+                }
+            }
+            
+            [DebuggerHidden()]
             private void Dispose__Instance__<T>(ref T instance)
                         where T : Form {
                 instance.Dispose();

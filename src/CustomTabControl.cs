@@ -7,9 +7,15 @@ using System.Windows.Forms;
 
 namespace WindowsApplication1;
 
-public class MnemonicTabControl : TabControl
+public class CustomTabControl : TabControl
 {
 	private IContainer components;
+
+	// The page shown before the latest change of selection; UCtabcontrol keeps it.
+	public int curtab;
+
+	// Width of the panel that UCtabcontrol keeps over the tab strip in Advanced mode.
+	public int offsetItem;
 
 	private const int selfoc = 17;
 
@@ -17,7 +23,7 @@ public class MnemonicTabControl : TabControl
 
 	private const int notsf = -50;
 
-	public MnemonicTabControl()
+	public CustomTabControl()
 	{
 		InitializeComponent();
 		// Owner drawing is what makes OnDrawItem paint the hotkey underline and the rotated

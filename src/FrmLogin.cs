@@ -1,0 +1,6 @@
+namespace WindowsApplication1
+{
+	public partial class FrmLogin : System.Windows.Forms.Form
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace WindowsApplication1
+{
+	public partial class frmSetting : System.Windows.Forms.Form
+	{
+	}
+}
