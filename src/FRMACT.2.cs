@@ -938,6 +938,8 @@ namespace WindowsApplication1
         private void addtopage(string page, Control control)
         {
             TabUser.TabOutput.TabPages[(int)Math.Round(Conversion.Val(page))].Controls.Add(control);
+            // In front of what the page already holds, so a group box stays behind its content.
+            control.BringToFront();
         }
 
         /// <summary>
@@ -1067,7 +1069,7 @@ namespace WindowsApplication1
                     case "register.mark": mark[r] = Mfunction.HexToByte(v); break;
                     case "register.rwtype": rwType[r] = (byte)(globalfunction.BitType)Enum.Parse(typeof(globalfunction.BitType), v, true); break;
 
-                    case "group.page": addtopage(v, groupbo[number_groupbox].group); groupbo[number_groupbox].group.SendToBack(); break;
+                    case "group.page": addtopage(v, groupbo[number_groupbox].group); break;
                     case "group.text": groupbo[number_groupbox].addtext(v); break;
                     case "group.location": groupbo[number_groupbox].addlocate(v); break;
                     case "group.size": groupbo[number_groupbox].addsize(v); break;

@@ -37,12 +37,13 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// Panel1 sits just below the first two tab headers. For a point of (120, 30) it is 122
-        /// wide at y = 64, as in the designer layout.
+        /// The point is a tab header's width and height; the left-aligned strip takes them as
+        /// ItemSize (height, width), as setup does. Panel1 sits just below the first two tab
+        /// headers. For a point of (120, 30) it is 122 wide at y = 64, as in the designer layout.
         /// </summary>
         public void SetItemSize(System.Drawing.Point poin)
         {
-            TabOutput.ItemSize = new System.Drawing.Size(poin.X, poin.Y);
+            TabOutput.ItemSize = new System.Drawing.Size(poin.Y, poin.X);
             Panel1.Size = new System.Drawing.Size(poin.X + 2, Panel1.Height);
             Panel1.Location = new System.Drawing.Point(0, 2 * poin.Y + 4);
             TabOutput.Invalidate();
