@@ -952,7 +952,7 @@ namespace WindowsApplication1
         {
             if (path == "")
             {
-                MessageBox.Show("No .cpmu file was found in " + System.IO.Directory.GetCurrentDirectory() + ".", "EldeRex Evaluation Platform");
+                MessageBox.Show("No .cpmu file was found in " + System.IO.Directory.GetCurrentDirectory() + ".", Text);
                 return;
             }
             Addresscontrol = new CAddress();
