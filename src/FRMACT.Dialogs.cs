@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Windows.Forms;
 
 namespace WindowsApplication1
 {
@@ -7,27 +8,58 @@ namespace WindowsApplication1
     {
         public void Button_Login()
         {
-            throw new NotImplementedException();
+            // At factory level the button locks again; at level 0 it asks for the password.
+            if (LevelAccess > 0)
+            {
+                LevelAccess = 0;
+                return;
+            }
+            FrmLogin login = My.MyProject.Forms.FrmLogin;
+            // The dialog is kept between logins, so the last entry is cleared first.
+            login.txtPassword.Text = "";
+            if (login.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            if (login.txtPassword.Text == password1)
+            {
+                LevelAccess = 1;
+            }
+            else
+            {
+                MessageBox.Show("Wrong password!", "EldeRex Evaluation Platform");
+            }
         }
 
         public void UserGuide()
         {
-            throw new NotImplementedException();
+            // The guide ships beside the program (copied to the output by the project file).
+            string path = System.IO.Path.Combine(globalfunction.startupPath(), "UserGuide.html");
+            if (System.IO.File.Exists(path))
+            {
+                System.Diagnostics.Process.Start(path);
+            }
+            else
+            {
+                MessageBox.Show("The user guide " + path + " was not found.", "EldeRex Evaluation Platform");
+            }
         }
 
         private void btabout_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            My.MyProject.Forms.Frmabout.ShowDialog();
         }
 
         private void Bthelp_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            UserGuide();
         }
 
         private void Timer3_Tick(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            // Nothing starts Timer3 and no work is given to it; should it ever run, its first
+            // tick stops it.
+            Timer3.Enabled = false;
         }
 
     }
