@@ -27,7 +27,7 @@ namespace WindowsApplication1
             }
             else
             {
-                MessageBox.Show("Wrong password!", "EldeRex Evaluation Platform");
+                MessageBox.Show("Wrong password!", Text);
             }
         }
 
@@ -41,7 +41,7 @@ namespace WindowsApplication1
             }
             else
             {
-                MessageBox.Show("The user guide " + path + " was not found.", "EldeRex Evaluation Platform");
+                MessageBox.Show("The user guide " + path + " was not found.", Text);
             }
         }
 

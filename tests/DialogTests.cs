@@ -74,7 +74,7 @@ namespace EvaluationPlatform.Tests
                         Ui.Click(l, "OK");
                     });
                     f.Button_Login();
-                    Assert.Equal(new[] { "EldeRex Evaluation Platform" }, message);
+                    Assert.Equal(new[] { f.Text }, message);
                     Assert.Equal(0, f.LevelAccess);
                     Assert.False(f.checkbo[1].check.Visible);
                 }
@@ -105,7 +105,7 @@ namespace EvaluationPlatform.Tests
                 {
                     var captions = Ui.Answer(m => Ui.Click(m, "OK"));
                     f.Bthelp.PerformClick();
-                    Assert.Equal(new[] { "EldeRex Evaluation Platform" }, captions);
+                    Assert.Equal(new[] { f.Text }, captions);
                 }
                 finally
                 {
