@@ -32,7 +32,7 @@ namespace WindowsApplication1
             if (txt != null)
             {
                 txt.value = txtValue.Text;
-                Varies.Update(txt.name, Conversions.ToDouble(txt.value));
+                Varies.Update(txt.name, Conversion.Val(txt.value));
             }
         }
     }
