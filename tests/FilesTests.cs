@@ -49,6 +49,8 @@ namespace EvaluationPlatform.Tests
                 // execitem runs every basic item of that name, in order.
                 f.program.AddBasic("name", " Defaults ");
                 f.program.AddBasic("write", "14,0A");
+                f.register[0] = 0;
+                f.register[1] = 0;
                 var captions = Ui.Answer(m => Ui.Click(m, "Yes"));
                 Press(f, "Defaults");
                 Assert.Equal(new[] { "Defaults" }, captions);
@@ -70,6 +72,15 @@ namespace EvaluationPlatform.Tests
                 Assert.True(Ui.Chip.IdLevel);
                 Press(f, "ID low");
                 Assert.False(Ui.Chip.IdLevel);
+
+                // Burn programs a coding file: verified, then the trim checked, each told.
+                Clear();
+                var told = new List<string>();
+                Pick(Xml("DEMO-CHIP 6R", 0x10, 0x15, 0x14, 0x07), m => { Ui.Answer(b => { told.Add(b.Text); Ui.Click(b, "OK"); }); told.Add(m.Text); Ui.Click(m, "OK"); });
+                Press(f, "Burn");
+                Assert.Equal(2, told.Count);
+                Assert.Equal(0x15, f.register[0]);
+                Assert.Equal(new byte[] { 0x15, 0x07, 0xA5 }, new byte[] { Ui.Chip.Memory[0x10], Ui.Chip.Memory[0x14], Ui.Chip.Memory[0x1F] });
             });
         }
 
