@@ -6,9 +6,13 @@ namespace WindowsApplication1
 {
     public partial class FRMACT
     {
+        /// <summary>
+        /// Runs a script button's steps; the screen then shows what they read or wrote.
+        /// </summary>
         public void run_exec(ExecItems execs)
         {
             program.Exec(execs);
+            upall();
         }
 
         /// <summary>
@@ -118,6 +122,7 @@ namespace WindowsApplication1
             {
                 program.Load_run();
             }
+            upall();
         }
 
         private void btnProgram_Click(object sender, EventArgs e)
