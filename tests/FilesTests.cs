@@ -111,7 +111,7 @@ namespace EvaluationPlatform.Tests
                 // Three fields: one pair; four: one triple; id and three: one pair.
                 execs.AddNew("write", "10,20,11");
                 execs.AddNew("writedelay", "11,30,0,10");
-                execs.AddNew("WriteEx", "48,14,40,10");
+                execs.AddNew("writeex", "48,14,40,10");
                 f.run_exec(execs);
                 Assert.Equal(new byte[] { 0x20, 0x30, 0x40 }, new byte[] { Ui.Chip.Memory[0x10], Ui.Chip.Memory[0x11], Ui.Chip.Memory[0x14] });
             });
