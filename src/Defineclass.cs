@@ -164,9 +164,9 @@ namespace WindowsApplication1
                         List<BRegister> list = new List<BRegister>();
                         int i, count;
                         // The value is flat address,value pairs. For example "10,20,11,21" has
-                        // length 4, so count is 1 and two registers are written. Odd lengths do
-                        // not map onto whole pairs.
-                        count =(int) Math.Round((double)var.Length / 2 - 1);
+                        // length 4, so count is 1 and two registers are written. A field left
+                        // over at an odd length is dropped.
+                        count =(int) Math.Floor((double)var.Length / 2 - 1);
                         for (i = 0; i <= count; i++)
                         {
                             list.Add(new BRegister()
@@ -210,7 +210,7 @@ namespace WindowsApplication1
                         List<BRegister> list = new List<BRegister>();
                         int i, count;
                         // The fields are address,mark pairs. Value is left at its default.
-                        count = (int)Math.Round((double)var.Length / 2 - 1);
+                        count = (int)Math.Floor((double)var.Length / 2 - 1);
                         for (i = 0; i <= count; i++)
                         {
                             list.Add(new BRegister()
@@ -230,7 +230,7 @@ namespace WindowsApplication1
                         // The fields are address,value,delay triples. The delay is parsed as a
                         // decimal, multiplied by 10 and taken modulo 256 before rounding, so "1.5"
                         // becomes 15.
-                        count = (int)Math.Round((double)var.Length / 3 - 1);
+                        count = (int)Math.Floor((double)var.Length / 3 - 1);
                         for (i = 0; i <= count; i++)
                         {
                             list.Add(new BRegister()
@@ -250,7 +250,7 @@ namespace WindowsApplication1
                         int i, count;
                         // The fields are address,mark,value triples. The mark comes second here,
                         // while writedelay puts the value second.
-                        count = (int)Math.Round((double)var.Length / 3 - 1);
+                        count = (int)Math.Floor((double)var.Length / 3 - 1);
                         for (i = 0; i <= count; i++)
                         {
                             list.Add(new BRegister()
@@ -273,7 +273,7 @@ namespace WindowsApplication1
                         // The first field is the id and the remaining fields are address,value
                         // pairs. For example "01,10,20,11,21" gives (5 - 1) / 2 - 1 = 1, so two
                         // registers are written.
-                        count = (int)Math.Round(Conversion.Val(var.Length - 1) / 2 - 1);
+                        count = (int)Math.Floor(Conversion.Val(var.Length - 1) / 2 - 1);
                         for (i = 0; i <= count; i++)
                         {
                             list.Add(new BRegister()

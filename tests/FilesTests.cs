@@ -108,12 +108,15 @@ namespace EvaluationPlatform.Tests
                 FRMACT f = Ui.Start();
                 Clear();
                 var execs = new ExecItems();
-                // Three fields: one pair; four: one triple; id and three: one pair.
+                // Three fields: one pair; five: two; four: one triple; id and three: one pair; id
+                // and five: two pairs.
                 execs.AddNew("write", "10,20,11");
+                execs.AddNew("write", "10,21,14,44,11");
                 execs.AddNew("writedelay", "11,30,0,10");
                 execs.AddNew("writeex", "48,14,40,10");
+                execs.AddNew("writeex", "48,15,05,12,34,10");
                 f.run_exec(execs);
-                Assert.Equal(new byte[] { 0x20, 0x30, 0x40 }, new byte[] { Ui.Chip.Memory[0x10], Ui.Chip.Memory[0x11], Ui.Chip.Memory[0x14] });
+                Assert.Equal(new byte[] { 0x21, 0x30, 0x40, 0x05 }, new byte[] { Ui.Chip.Memory[0x10], Ui.Chip.Memory[0x11], Ui.Chip.Memory[0x14], Ui.Chip.Memory[0x15] });
             });
         }
 
