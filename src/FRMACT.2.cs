@@ -950,12 +950,12 @@ namespace WindowsApplication1
         /// </summary>
         public void inifile(string path)
         {
+            Addresscontrol = new CAddress();
             if (path == "")
             {
                 MessageBox.Show("No .cpmu file was found in " + System.IO.Directory.GetCurrentDirectory() + ".", Text);
                 return;
             }
-            Addresscontrol = new CAddress();
             Varies.Reset();
             string section = "";
             foreach (string line in System.IO.File.ReadAllLines(path))

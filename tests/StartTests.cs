@@ -46,6 +46,10 @@ namespace EvaluationPlatform.Tests
                 Assert.Single(captions);
                 Assert.True(f.Visible);
                 Assert.Empty(f.register);
+                // The toolbar still works: Physical Setting opens with no inputs and no address.
+                var dialog = Ui.Answer(d => Ui.Click(d, "OK"));
+                f.btResistor.PerformClick();
+                Assert.Single(dialog);
             });
         }
 

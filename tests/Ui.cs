@@ -18,6 +18,13 @@ namespace EvaluationPlatform.Tests
     {
         public static readonly string Sample = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "..", "..", "..", "..", "sample"));
 
+        static Ui()
+        {
+            // Mono's file dialog opens in the folder it remembers in ~/.mono/mwf_config and hangs
+            // when that folder is gone (an earlier run's clone or temp folder): start without it.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
+        }
+
         /// <summary>
         /// Runs body on a fresh STA thread and rethrows what it threw.
         /// </summary>
