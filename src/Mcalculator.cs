@@ -128,8 +128,30 @@ internal sealed class Mcalculator
 								pos += 12;
 								break;
 							case 3:
+								match = My.MyProject.Forms.FRMACT.register_value_datagrid((byte)arr[pos + 7], arr[pos + 6]) == My.MyProject.Forms.FRMACT.register_value_datagrid((byte)arr[pos + 9], arr[pos + 8]);
+								if (match)
+								{
+									result = (int)Math.Round(result + My.MyProject.Forms.FRMACT.register_value_datagrid((byte)arr[pos + 11], arr[pos + 10]) * Math.Pow(2.0, bit));
+								}
+								else
+								{
+									result = (int)Math.Round(result + arr[pos + 12] * Math.Pow(2.0, bit));
+								}
+								bit++;
+								pos += 13;
 								break;
 							case 4:
+								match = My.MyProject.Forms.FRMACT.register_value_datagrid((byte)arr[pos + 7], arr[pos + 6]) == arr[pos + 8];
+								if (match)
+								{
+									result = (int)Math.Round(result + arr[pos + 9] * Math.Pow(2.0, bit));
+								}
+								else
+								{
+									result = (int)Math.Round(result + My.MyProject.Forms.FRMACT.register_value_datagrid((byte)arr[pos + 11], arr[pos + 10]) * Math.Pow(2.0, bit));
+								}
+								bit++;
+								pos += 12;
 								break;
 							case 5:
 								match = My.MyProject.Forms.FRMACT.register_value_datagrid((byte)arr[pos + 7], arr[pos + 6]) == My.MyProject.Forms.FRMACT.register_value_datagrid((byte)arr[pos + 9], arr[pos + 8]);

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using WindowsApplication1;
 using Xunit;
@@ -97,6 +99,23 @@ namespace EvaluationPlatform.Tests
                 Assert.Equal("12 kOhm", rset.value);
                 Assert.Equal("2.6", f.cTexts[0].textbo.Text);
             });
+        }
+
+        [Fact]
+        public void CellpostTakesAReadResultBesideAReadOrConstantComparand()
+        {
+            // Kind-2 entries: comparand and matching result read, then only the other result
+            // read. On a thread of its own, so an entry that never ends fails the join.
+            int result = -1;
+            var worker = new Thread(() =>
+            {
+                WindowsApplication1.My.MyProject.Forms.FRMACT.register = new List<byte> { 0x35, 0x82 };
+                result = Mcalculator.cellpost(new[] { 0, 2, 0, 1, 1, 0, 0, 0, 1, 1, 1, 7, 9, 0, 2, 0, 0, 0, 1, 0, 0, 0, 5, 1, 1 });
+            }) { IsBackground = true };
+            worker.Start();
+            Assert.True(worker.Join(10000));
+            // R10.0 equals R11.1, so R11.7 (1) at bit 0; R10.0 is not 0, so R11.1 (1) at bit 1.
+            Assert.Equal(1 + 2, result);
         }
 
         [Fact]
