@@ -175,7 +175,7 @@ namespace WindowsApplication1
             this.BackColor = Color.White;
             this.BackgroundImage = (Image)resources.GetObject("$this.BackgroundImage");
             this.BackgroundImageLayout = ImageLayout.Stretch;
-            this.ClientSize = new Size(405, 286);
+            this.ClientSize = new Size(405, 336);
             this.Controls.Add(this.btnUserGuide);
             this.Controls.Add(this.btnUnlock);
             this.Controls.Add(this.PictureBox1);

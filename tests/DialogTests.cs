@@ -15,16 +15,19 @@ namespace EvaluationPlatform.Tests
             {
                 FRMACT f = Ui.Start();
                 string revision = null, unlock = null;
+                bool guideShown = false;
                 var captions = Ui.Answer(a =>
                 {
                     revision = ((Frmabout)a).Lbname.Text;
                     unlock = ((Frmabout)a).btnUnlock.Text;
+                    guideShown = a.ClientRectangle.Contains(((Frmabout)a).btnUserGuide.Bounds);
                     a.Close();
                 });
                 f.btabout.PerformClick();
                 Assert.Equal(new[] { "DEMO-CHIP 6R" }, captions);
                 Assert.Equal(f.Revision, revision);
                 Assert.Equal(f.BasicString, unlock);
+                Assert.True(guideShown);
             });
         }
 
