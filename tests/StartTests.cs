@@ -17,6 +17,8 @@ namespace EvaluationPlatform.Tests
                 Assert.Equal("DEMO-CHIP 6R", f.lbname.Text);
                 Assert.Equal(new[] { "Basic Mode", "Advanced Mode", "Settings", "Status" },
                     f.TabUser.TabOutput.TabPages.Cast<TabPage>().Select(p => p.Text));
+                // itemsize 120,30: left-aligned tabs 120 wide and 30 high, ItemSize (height, width).
+                Assert.Equal(new System.Drawing.Size(30, 120), f.TabUser.TabOutput.ItemSize);
                 Assert.Equal(new byte[] { 0x35, 0x82, 0x00, 0x00, 0x0F, 0x00 }, f.register);
                 // Each control shows its register bits: CTRL 0x35 = 0011 0101.
                 Assert.True(f.checkbo[0].check.Checked);
