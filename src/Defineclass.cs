@@ -652,7 +652,7 @@ namespace WindowsApplication1
         {
             int i, DeviceCount;
             DesText = DesText + "<Product>\r\n";
-                DesText = DesText + "<Name>" + _Name + "</Name>\r\n";
+                DesText = DesText + "<Name>" + System.Security.SecurityElement.Escape(_Name) + "</Name>\r\n";
             DeviceCount = _registers.Count - 1;
             for (i = 0; i <= DeviceCount; i++)
             {

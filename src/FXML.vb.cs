@@ -14,7 +14,7 @@ namespace WindowsApplication1
         /// </summary>
         public static string GetSaveNode(string Name, string value)
         {
-            return "<" + Name + ">" + value + "</" + Name + ">";
+            return "<" + Name + ">" + System.Security.SecurityElement.Escape(value) + "</" + Name + ">";
         }
 
         /// <summary>

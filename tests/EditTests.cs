@@ -127,11 +127,12 @@ namespace EvaluationPlatform.Tests
                 Ui.Run(() =>
                 {
                     FRMACT f = Ui.Start();
-                    f.inTexts[0].value = "15";
+                    // Typed text is kept as it is, an XML markup character too.
+                    f.inTexts[0].value = "15 <kOhm>";
                     f.Close();
                     FRMACT g = Ui.Start();
                     Assert.NotSame(f, g);
-                    Assert.Equal("15", g.inTexts[0].value);
+                    Assert.Equal("15 <kOhm>", g.inTexts[0].value);
                     Assert.Equal("3.2", g.cTexts[0].textbo.Text);
                 });
             }
