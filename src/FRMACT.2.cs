@@ -866,7 +866,7 @@ namespace WindowsApplication1
         {
             // At least one character is required, so an empty string fails. A "0x" prefix or
             // spaces also make the match fail, and a null input throws in IsMatch.
-            string regex = "^[0-9|a-f|A-F]+$";
+            string regex = "^[0-9a-fA-F]+$";
             return ValidateInput(regex, input);
         }
         public System.Drawing.FontStyle GetFontStyle(string style)

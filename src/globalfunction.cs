@@ -217,7 +217,7 @@ namespace WindowsApplication1
 
         public static bool IsHex(string input)
         {
-            string regex = "^[0-9|a-f|A-F]+$";
+            string regex = "^[0-9a-fA-F]+$";
             return ValidateInput(regex, input);
         }
 
@@ -225,7 +225,7 @@ namespace WindowsApplication1
         {
             // Only digits and dots pass this test. A leading minus sign is already a separate
             // token by the time a token is tested here.
-            string Pattern = @"^[0-9|.]+$";
+            string Pattern = @"^[0-9.]+$";
             return ValidateInput(Pattern, Functions.Trimall(Input));
         }
 
