@@ -127,7 +127,7 @@ namespace WindowsApplication1
 				S = "";
 				ex.ToString();
 			}
-			System.Drawing.StringFormat format1 = new System.Drawing.StringFormat();
+			using System.Drawing.StringFormat format1 = new System.Drawing.StringFormat();
 			System.Drawing.RectangleF R2 = e.Bounds;
 
 			format1.Alignment = System.Drawing.StringAlignment.Center;

@@ -91,7 +91,7 @@ public class CustomTabControl : TabControl
 		{
 			checked
 			{
-				Matrix transform = new Matrix();
+				using Matrix transform = new Matrix();
 				// Rotating 270° about the tab corner makes the text run bottom to top. The
 				// translation and the TabPages[0].Top offset bring it back over the tab, and width
 				// and height swap to match. At least one page must exist.
@@ -121,7 +121,7 @@ public class CustomTabControl : TabControl
 		{
 			color = SystemColors.MenuText;
 		}
-		Brush brush = new SolidBrush(color);
+		using Brush brush = new SolidBrush(color);
 		graphics.DrawString(TabPages[e.Index].Text, Font, brush, layoutRectangle, stringFormat);
 		if (flag)
 		{

@@ -9,7 +9,7 @@ namespace WindowsApplication1
     public sealed class FXML
     {
         /// <summary>
-        /// Pieces are joined as given with no escaping, e.g. ("Gain", "2.5") gives
+        /// The value is escaped as XML text, e.g. ("Gain", "2.5") gives
         /// &lt;Gain&gt;2.5&lt;/Gain&gt;.
         /// </summary>
         public static string GetSaveNode(string Name, string value)
@@ -44,7 +44,7 @@ namespace WindowsApplication1
     {
         public static void Create(string folder)
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForAssembly();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForAssembly();
             store.CreateDirectory(folder);
         }
 
@@ -55,9 +55,9 @@ namespace WindowsApplication1
         public static void SaveText(string file, string content)
         {
             // gets the isolated storage
-            IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
+            using IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
             //// gets the storage stream
-            Stream stream = new IsolatedStorageFileStream(file, FileMode.Create, store);
+            using Stream stream = new IsolatedStorageFileStream(file, FileMode.Create, store);
             //// writes the content to storage
             var writer = new StreamWriter(stream);
             writer.Write(content);
@@ -72,9 +72,9 @@ namespace WindowsApplication1
         {
             string content = "";
 
-            IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
+            using IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
             //// gets storage stream
-            Stream stream = new IsolatedStorageFileStream(file, FileMode.Open, store);
+            using Stream stream = new IsolatedStorageFileStream(file, FileMode.Open, store);
             //// reads the content from storage
             var reader = new StreamReader(stream);
             content = reader.ReadToEnd();
@@ -85,7 +85,7 @@ namespace WindowsApplication1
 
         public static string[] GetFiles()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
+            using IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
             string[] fileNames = store.GetFileNames("*.*");
             return fileNames;
         }

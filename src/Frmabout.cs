@@ -23,7 +23,7 @@ namespace WindowsApplication1
 		}
 		private void Frmabout_Paint(object sender, PaintEventArgs e)
 		{
-			Pen vpen55 = new Pen(Color.Blue, 1);
+			using Pen vpen55 = new Pen(Color.Blue, 1);
 			e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
 			// Joins Picb's right end to Pico's left end; the second line, one pixel over, thickens
 			// the join.

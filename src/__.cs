@@ -277,7 +277,7 @@ namespace WindowsApplication1
                 ProjectData.ClearProjectError();
             }
 
-            var centeredStyle = new StringFormat();
+            using var centeredStyle = new StringFormat();
             var layoutRectangle = e.Bounds;
             centeredStyle.Alignment = StringAlignment.Center;
 
