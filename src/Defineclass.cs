@@ -430,8 +430,7 @@ namespace WindowsApplication1
                             // product XML file instead.
                             if (System.IO.Path.GetExtension(file.FileName) == ".iact")
                             {
-                                WindowsApplication1.My.MyProject.Forms.FRMACT.OpenIact(file.FileName);
-                                return true;
+                                return WindowsApplication1.My.MyProject.Forms.FRMACT.OpenIact(file.FileName);
                             }
 
                             Product product = new Product();

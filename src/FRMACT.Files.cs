@@ -17,9 +17,9 @@ namespace WindowsApplication1
 
         /// <summary>
         /// Reads an .iact file: the product name on the first line, then one "address,value" line
-        /// per register, both in hex, as btnSave_Click writes it.
+        /// per register, both in hex, as btnSave_Click writes it. False when the user cancels.
         /// </summary>
-        public void OpenIact(string path)
+        public bool OpenIact(string path)
         {
             string[] lines = System.IO.File.ReadAllLines(path);
             // As for a product XML file, a file made for another product name needs explicit
@@ -28,7 +28,7 @@ namespace WindowsApplication1
             {
                 if (MessageBox.Show("The file is base on " + lines[0] + ". Do you want to continue?", "", MessageBoxButtons.OKCancel) != System.Windows.Forms.DialogResult.OK)
                 {
-                    return;
+                    return false;
                 }
             }
             int i, count;
@@ -39,6 +39,7 @@ namespace WindowsApplication1
                 UpdateByte(Mfunction.HexToByte(var[0]), Mfunction.HexToByte(var[1]));
             }
             upall();
+            return true;
         }
 
         public void openCoding()

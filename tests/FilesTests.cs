@@ -175,6 +175,12 @@ namespace EvaluationPlatform.Tests
                 Assert.Equal(new[] { "Format Invalid" }, asked);
                 Assert.Equal(0, Ui.Chip.Memory[0x10]);
                 Assert.Equal(0x35, f.register[0]);
+                // Another product's .iact asks too, and Cancel stops the sequence as well.
+                string other = Path.Combine(Temp, "other.iact");
+                File.WriteAllLines(other, new[] { "OTHER", "10,01" });
+                Pick(other, m => Ui.Click(m, "Cancel"));
+                Press(f, "Load file");
+                Assert.Equal(0, Ui.Chip.Memory[0x10]);
 
                 Pick(bad, m => Ui.Click(m, "OK"));
                 Press(f, "Load file");
