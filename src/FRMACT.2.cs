@@ -963,7 +963,7 @@ namespace WindowsApplication1
                 string s = Mcalculator.STR_TAB(line);
                 if (s.StartsWith("["))
                 {
-                    section = trimallandLcase(s.Trim('[', ']'));
+                    section = trimallandLcase(s).Trim('[', ']');
                     switch (section)
                     {
                         case "register":

@@ -56,6 +56,19 @@ namespace EvaluationPlatform.Tests
         }
 
         [Fact]
+        public void HeaderWithATabBeforeItsCommentStartsItsElement()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "tab-cpmu")).FullName;
+            File.WriteAllText(Path.Combine(dir, "tab.cpmu"), "[product]\t; the chip\nname = TAB\n[register]\t; CTRL\naddress = 0x10\ndefault = 0x35\n");
+            Ui.Run(() =>
+            {
+                FRMACT f = Ui.Start(dir);
+                Assert.Equal("TAB", f.lbname.Text);
+                Assert.Equal(new byte[] { 0x35 }, f.register);
+            });
+        }
+
+        [Fact]
         public void StrTabCutsCommentsAndBlanks()
         {
             Assert.Equal("address = 0x10", Mcalculator.STR_TAB("\t  address = 0x10   ; CTRL"));
