@@ -204,7 +204,7 @@ namespace WindowsApplication1
             Writebytes(menuaddresses());
         }
 
-        private void Pic_Click(object sender, EventArgs e)
+        private void btlock_Click(object sender, EventArgs e)
         {
             protectEnable = !protectEnable;
             if (protectEnable)

@@ -54,21 +54,21 @@ namespace WindowsApplication1
             set
             {
                 // Btwrite1 only gets hover and leave handlers, no Click.
-                System.EventHandler btread_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
-                System.EventHandler pbstatus_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
+                System.EventHandler bt_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
+                System.EventHandler bt_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
                 // Handlers are removed from the old control before the new one is stored, so a
                 // replaced control stops raising them. Removal works with a freshly created
                 // delegate because delegates to the same method and target compare equal.
                 if ((this._Btwrite1 != null))
                 {
-                    this._Btwrite1.MouseLeave -= btread_MouseLeave_1;
-                    this._Btwrite1.MouseHover -= pbstatus_MouseHover_1;
+                    this._Btwrite1.MouseLeave -= bt_MouseLeave_1;
+                    this._Btwrite1.MouseHover -= bt_MouseHover_1;
                 }
                 this._Btwrite1 = value;
                 if ((this._Btwrite1 != null))
                 {
-                    this._Btwrite1.MouseLeave += btread_MouseLeave_1;
-                    this._Btwrite1.MouseHover += pbstatus_MouseHover_1;
+                    this._Btwrite1.MouseLeave += bt_MouseLeave_1;
+                    this._Btwrite1.MouseHover += bt_MouseHover_1;
                 }
             }
         }
@@ -95,21 +95,21 @@ namespace WindowsApplication1
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler btread_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
-                System.EventHandler pbstatus_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
-                System.EventHandler button27_Click_1 = new System.EventHandler(btabout_Click);
+                System.EventHandler bt_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
+                System.EventHandler bt_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
+                System.EventHandler btabout_Click_1 = new System.EventHandler(btabout_Click);
                 if ((this._btabout != null))
                 {
-                    this._btabout.MouseLeave -= btread_MouseLeave_1;
-                    this._btabout.MouseHover -= pbstatus_MouseHover_1;
-                    this._btabout.Click -= button27_Click_1;
+                    this._btabout.MouseLeave -= bt_MouseLeave_1;
+                    this._btabout.MouseHover -= bt_MouseHover_1;
+                    this._btabout.Click -= btabout_Click_1;
                 }
                 this._btabout = value;
                 if ((this._btabout != null))
                 {
-                    this._btabout.MouseLeave += btread_MouseLeave_1;
-                    this._btabout.MouseHover += pbstatus_MouseHover_1;
-                    this._btabout.Click += button27_Click_1;
+                    this._btabout.MouseLeave += bt_MouseLeave_1;
+                    this._btabout.MouseHover += bt_MouseHover_1;
+                    this._btabout.Click += btabout_Click_1;
                 }
             }
         }
@@ -123,21 +123,21 @@ namespace WindowsApplication1
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler button28_Click_1 = new System.EventHandler(Bthelp_Click);
-                System.EventHandler btread_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
-                System.EventHandler pbstatus_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
+                System.EventHandler bthelp_Click_1 = new System.EventHandler(Bthelp_Click);
+                System.EventHandler bt_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
+                System.EventHandler bt_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
                 if ((this._Bthelp != null))
                 {
-                    this._Bthelp.Click -= button28_Click_1;
-                    this._Bthelp.MouseLeave -= btread_MouseLeave_1;
-                    this._Bthelp.MouseHover -= pbstatus_MouseHover_1;
+                    this._Bthelp.Click -= bthelp_Click_1;
+                    this._Bthelp.MouseLeave -= bt_MouseLeave_1;
+                    this._Bthelp.MouseHover -= bt_MouseHover_1;
                 }
                 this._Bthelp = value;
                 if ((this._Bthelp != null))
                 {
-                    this._Bthelp.Click += button28_Click_1;
-                    this._Bthelp.MouseLeave += btread_MouseLeave_1;
-                    this._Bthelp.MouseHover += pbstatus_MouseHover_1;
+                    this._Bthelp.Click += bthelp_Click_1;
+                    this._Bthelp.MouseLeave += bt_MouseLeave_1;
+                    this._Bthelp.MouseHover += bt_MouseHover_1;
                 }
             }
         }
@@ -151,16 +151,15 @@ namespace WindowsApplication1
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                // Clicks on Button33 go to Button33_Click_1.
-                System.EventHandler button29_Click_1 = new System.EventHandler(Button33_Click_1);
+                System.EventHandler button33_Click_1 = new System.EventHandler(Button33_Click);
                 if ((this._Button33 != null))
                 {
-                    this._Button33.Click -= button29_Click_1;
+                    this._Button33.Click -= button33_Click_1;
                 }
                 this._Button33 = value;
                 if ((this._Button33 != null))
                 {
-                    this._Button33.Click += button29_Click_1;
+                    this._Button33.Click += button33_Click_1;
                 }
             }
         }
@@ -175,20 +174,20 @@ namespace WindowsApplication1
             set
             {
                 System.EventHandler btread_Click_1 = new System.EventHandler(Btread_Click);
-                System.EventHandler btread_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
-                System.EventHandler pbstatus_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
+                System.EventHandler bt_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
+                System.EventHandler bt_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
                 if ((this._Btread != null))
                 {
                     this._Btread.Click -= btread_Click_1;
-                    this._Btread.MouseLeave -= btread_MouseLeave_1;
-                    this._Btread.MouseHover -= pbstatus_MouseHover_1;
+                    this._Btread.MouseLeave -= bt_MouseLeave_1;
+                    this._Btread.MouseHover -= bt_MouseHover_1;
                 }
                 this._Btread = value;
                 if ((this._Btread != null))
                 {
                     this._Btread.Click += btread_Click_1;
-                    this._Btread.MouseLeave += btread_MouseLeave_1;
-                    this._Btread.MouseHover += pbstatus_MouseHover_1;
+                    this._Btread.MouseLeave += bt_MouseLeave_1;
+                    this._Btread.MouseHover += bt_MouseHover_1;
                 }
             }
         }
@@ -203,20 +202,20 @@ namespace WindowsApplication1
             set
             {
                 System.EventHandler btwrite_Click_1 = new System.EventHandler(Btwrite_Click);
-                System.EventHandler btread_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
-                System.EventHandler pbstatus_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
+                System.EventHandler bt_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
+                System.EventHandler bt_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
                 if ((this._Btwrite != null))
                 {
                     this._Btwrite.Click -= btwrite_Click_1;
-                    this._Btwrite.MouseLeave -= btread_MouseLeave_1;
-                    this._Btwrite.MouseHover -= pbstatus_MouseHover_1;
+                    this._Btwrite.MouseLeave -= bt_MouseLeave_1;
+                    this._Btwrite.MouseHover -= bt_MouseHover_1;
                 }
                 this._Btwrite = value;
                 if ((this._Btwrite != null))
                 {
                     this._Btwrite.Click += btwrite_Click_1;
-                    this._Btwrite.MouseLeave += btread_MouseLeave_1;
-                    this._Btwrite.MouseHover += pbstatus_MouseHover_1;
+                    this._Btwrite.MouseLeave += bt_MouseLeave_1;
+                    this._Btwrite.MouseHover += bt_MouseHover_1;
                 }
             }
         }
@@ -318,20 +317,20 @@ namespace WindowsApplication1
             set
             {
                 System.EventHandler btnLoad_Click_1 = new System.EventHandler(btnLoad_Click);
-                System.EventHandler btread_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
-                System.EventHandler pbstatus_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
+                System.EventHandler bt_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
+                System.EventHandler bt_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
                 if ((this._btnLoad != null))
                 {
                     this._btnLoad.Click -= btnLoad_Click_1;
-                    this._btnLoad.MouseLeave -= btread_MouseLeave_1;
-                    this._btnLoad.MouseHover -= pbstatus_MouseHover_1;
+                    this._btnLoad.MouseLeave -= bt_MouseLeave_1;
+                    this._btnLoad.MouseHover -= bt_MouseHover_1;
                 }
                 this._btnLoad = value;
                 if ((this._btnLoad != null))
                 {
                     this._btnLoad.Click += btnLoad_Click_1;
-                    this._btnLoad.MouseLeave += btread_MouseLeave_1;
-                    this._btnLoad.MouseHover += pbstatus_MouseHover_1;
+                    this._btnLoad.MouseLeave += bt_MouseLeave_1;
+                    this._btnLoad.MouseHover += bt_MouseHover_1;
                 }
             }
         }
@@ -345,20 +344,20 @@ namespace WindowsApplication1
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler btread_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
-                System.EventHandler pbstatus_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
+                System.EventHandler bt_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
+                System.EventHandler bt_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
                 System.EventHandler btnOpen_Click_1 = new System.EventHandler(btnOpen_Click);
                 if ((this._btnOpen != null))
                 {
-                    this._btnOpen.MouseLeave -= btread_MouseLeave_1;
-                    this._btnOpen.MouseHover -= pbstatus_MouseHover_1;
+                    this._btnOpen.MouseLeave -= bt_MouseLeave_1;
+                    this._btnOpen.MouseHover -= bt_MouseHover_1;
                     this._btnOpen.Click -= btnOpen_Click_1;
                 }
                 this._btnOpen = value;
                 if ((this._btnOpen != null))
                 {
-                    this._btnOpen.MouseLeave += btread_MouseLeave_1;
-                    this._btnOpen.MouseHover += pbstatus_MouseHover_1;
+                    this._btnOpen.MouseLeave += bt_MouseLeave_1;
+                    this._btnOpen.MouseHover += bt_MouseHover_1;
                     this._btnOpen.Click += btnOpen_Click_1;
                 }
             }
@@ -374,20 +373,20 @@ namespace WindowsApplication1
             set
             {
                 System.EventHandler btnSave_Click_1 = new System.EventHandler(btnSave_Click);
-                System.EventHandler btread_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
-                System.EventHandler pbstatus_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
+                System.EventHandler bt_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
+                System.EventHandler bt_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
                 if ((this._btnSave != null))
                 {
                     this._btnSave.Click -= btnSave_Click_1;
-                    this._btnSave.MouseLeave -= btread_MouseLeave_1;
-                    this._btnSave.MouseHover -= pbstatus_MouseHover_1;
+                    this._btnSave.MouseLeave -= bt_MouseLeave_1;
+                    this._btnSave.MouseHover -= bt_MouseHover_1;
                 }
                 this._btnSave = value;
                 if ((this._btnSave != null))
                 {
                     this._btnSave.Click += btnSave_Click_1;
-                    this._btnSave.MouseLeave += btread_MouseLeave_1;
-                    this._btnSave.MouseHover += pbstatus_MouseHover_1;
+                    this._btnSave.MouseLeave += bt_MouseLeave_1;
+                    this._btnSave.MouseHover += bt_MouseHover_1;
                 }
             }
         }
@@ -401,20 +400,20 @@ namespace WindowsApplication1
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler btread_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
-                System.EventHandler pbstatus_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
+                System.EventHandler bt_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
+                System.EventHandler bt_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
                 System.EventHandler btnProgram_Click_1 = new System.EventHandler(btnProgram_Click);
                 if ((this._btnProgram != null))
                 {
-                    this._btnProgram.MouseLeave -= btread_MouseLeave_1;
-                    this._btnProgram.MouseHover -= pbstatus_MouseHover_1;
+                    this._btnProgram.MouseLeave -= bt_MouseLeave_1;
+                    this._btnProgram.MouseHover -= bt_MouseHover_1;
                     this._btnProgram.Click -= btnProgram_Click_1;
                 }
                 this._btnProgram = value;
                 if ((this._btnProgram != null))
                 {
-                    this._btnProgram.MouseLeave += btread_MouseLeave_1;
-                    this._btnProgram.MouseHover += pbstatus_MouseHover_1;
+                    this._btnProgram.MouseLeave += bt_MouseLeave_1;
+                    this._btnProgram.MouseHover += bt_MouseHover_1;
                     this._btnProgram.Click += btnProgram_Click_1;
                 }
             }
@@ -430,18 +429,18 @@ namespace WindowsApplication1
             set
             {
                 // btnUnlock gets no Click handler here, only hover and leave.
-                System.EventHandler btnUnlock_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
-                System.EventHandler pbstatus_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
+                System.EventHandler bt_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
+                System.EventHandler bt_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
                 if ((this._btnUnlock != null))
                 {
-                    this._btnUnlock.MouseLeave -= btnUnlock_MouseLeave_1;
-                    this._btnUnlock.MouseHover -= pbstatus_MouseHover_1;
+                    this._btnUnlock.MouseLeave -= bt_MouseLeave_1;
+                    this._btnUnlock.MouseHover -= bt_MouseHover_1;
                 }
                 this._btnUnlock = value;
                 if ((this._btnUnlock != null))
                 {
-                    this._btnUnlock.MouseLeave += btnUnlock_MouseLeave_1;
-                    this._btnUnlock.MouseHover += pbstatus_MouseHover_1;
+                    this._btnUnlock.MouseLeave += bt_MouseLeave_1;
+                    this._btnUnlock.MouseHover += bt_MouseHover_1;
                 }
             }
         }
@@ -512,16 +511,15 @@ namespace WindowsApplication1
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                // Clicking btlock runs Pic_Click.
-                System.EventHandler pic_Click_1 = new System.EventHandler(Pic_Click);
+                System.EventHandler btlock_Click_1 = new System.EventHandler(btlock_Click);
                 if ((this._btlock != null))
                 {
-                    this._btlock.Click -= pic_Click_1;
+                    this._btlock.Click -= btlock_Click_1;
                 }
                 this._btlock = value;
                 if ((this._btlock != null))
                 {
-                    this._btlock.Click += pic_Click_1;
+                    this._btlock.Click += btlock_Click_1;
                 }
             }
         }
@@ -535,20 +533,20 @@ namespace WindowsApplication1
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler btResistor_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
-                System.EventHandler pbstatus_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
+                System.EventHandler bt_MouseLeave_1 = new System.EventHandler(Bt_MouseLeave);
+                System.EventHandler bt_MouseHover_1 = new System.EventHandler(Bt_MouseHover);
                 System.EventHandler btResistor_Click_1 = new System.EventHandler(btResistor_Click);
                 if ((this._btResistor != null))
                 {
-                    this._btResistor.MouseLeave -= btResistor_MouseLeave_1;
-                    this._btResistor.MouseHover -= pbstatus_MouseHover_1;
+                    this._btResistor.MouseLeave -= bt_MouseLeave_1;
+                    this._btResistor.MouseHover -= bt_MouseHover_1;
                     this._btResistor.Click -= btResistor_Click_1;
                 }
                 this._btResistor = value;
                 if ((this._btResistor != null))
                 {
-                    this._btResistor.MouseLeave += btResistor_MouseLeave_1;
-                    this._btResistor.MouseHover += pbstatus_MouseHover_1;
+                    this._btResistor.MouseLeave += bt_MouseLeave_1;
+                    this._btResistor.MouseHover += bt_MouseHover_1;
                     this._btResistor.Click += btResistor_Click_1;
                 }
             }
@@ -692,7 +690,7 @@ namespace WindowsApplication1
             // Inputs are saved on every close of the form, whatever the close reason.
             saveSetting();
         }
-        private void Form2_Load(System.Object sender, System.EventArgs e)
+        private void FRMACT_Load(System.Object sender, System.EventArgs e)
         {
            
             this.BackColor = Color.FromArgb(217, 217, 217);

@@ -138,7 +138,7 @@ namespace WindowsApplication1
             }
         }
 
-        private void Button33_Click_1(object sender, EventArgs e)
+        private void Button33_Click(object sender, EventArgs e)
         {
             btnOpen_Click(sender, e);
         }

@@ -199,7 +199,7 @@ namespace WindowsApplication1
 			// Load and FormClosing fire only after the constructor returns, so attaching them
 			// before InitializeComponent is not an ordering risk.
 			base.FormClosing += new FormClosingEventHandler(FRMACT_FormClosing);
-			base.Load += new EventHandler(Form2_Load);
+			base.Load += new EventHandler(FRMACT_Load);
 			__ENCAddToList(this);
 			BasicString = "UnLock";
 			FactoryString = "Lock";
