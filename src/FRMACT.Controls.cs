@@ -554,38 +554,38 @@ namespace WindowsApplication1
 
         public string strwindows()
         {
-            string ab;
+            string dir;
 
-            ab = Strings.Space(100);
-            GetWinDir(ref ab, 100);
+            dir = Strings.Space(100);
+            GetWinDir(ref dir, 100);
             // Trim strips only spaces, so this cuts off the last remaining character of the filled
             // buffer. If nothing was written, the trimmed text is empty and Left gets a length of
             // -1, which throws.
-            ab = Strings.Left(Strings.Trim(ab), Strings.Len(Strings.Trim(ab)) - 1);
+            dir = Strings.Left(Strings.Trim(dir), Strings.Len(Strings.Trim(dir)) - 1);
             // Adds a trailing separator unless the path already ends in one; for example,
             // "C:\Windows" becomes "C:\Windows\".
-            if (!(Strings.Mid(ab, Strings.Len(ab), 1).CompareTo("\\") == 0 | Strings.Mid(ab, Strings.Len(ab), 1).CompareTo("/") == 0))
+            if (!(Strings.Mid(dir, Strings.Len(dir), 1).CompareTo("\\") == 0 | Strings.Mid(dir, Strings.Len(dir), 1).CompareTo("/") == 0))
             {
-                ab = ab + "\\";
+                dir = dir + "\\";
             }
 
-            return ab;
+            return dir;
         }
         public string strsys()
         {
-            string ab;
+            string dir;
 
-            ab = Strings.Space(100);
-            GetSystemDirectory(ref ab, 100);
+            dir = Strings.Space(100);
+            GetSystemDirectory(ref dir, 100);
             // Same trimming as in strwindows: the last non-space character is dropped before the
             // separator check.
-            ab = Strings.Left(Strings.Trim(ab), Strings.Len(Strings.Trim(ab)) - 1);
-            if (!(Strings.Mid(ab, Strings.Len(ab), 1).CompareTo("\\") == 0 | Strings.Mid(ab, Strings.Len(ab), 1).CompareTo("/") == 0))
+            dir = Strings.Left(Strings.Trim(dir), Strings.Len(Strings.Trim(dir)) - 1);
+            if (!(Strings.Mid(dir, Strings.Len(dir), 1).CompareTo("\\") == 0 | Strings.Mid(dir, Strings.Len(dir), 1).CompareTo("/") == 0))
             {
-                ab = ab + "\\";
+                dir = dir + "\\";
             }
 
-            return ab;
+            return dir;
         }
 
         public void saveinput()
@@ -617,8 +617,7 @@ namespace WindowsApplication1
 
                     // Only the first entry whose name matches gets the value. Names with no entry
                     // in inTexts are ignored, so inTexts must be filled before loading.
-                    int loop10 = inTexts.Count - 1;
-                    for (int i2 = 0; i2 <= loop10; i2++)
+                    for (int i2 = 0; i2 <= inTexts.Count - 1; i2++)
                     {
                         if (globalfunction.Compare(strName, inTexts[i2].name))
                         {
@@ -671,16 +670,13 @@ namespace WindowsApplication1
             // Value, is the one openSetting reads back.
             sb.AppendLine(Mfunction.XMLHeader());
             sb.AppendLine("<CPMU_CONFIG>");
-            int lopp1 = inTexts.Count - 1;
-            for (int i2 = 0; i2 <= lopp1; i2++)
+            for (int i2 = 0; i2 <= inTexts.Count - 1; i2++)
             {
                 inputText it = inTexts[i2];
                 sb.AppendLine("<Param>");
                 sb.AppendLine(FXML.GetSaveNode("Name", it.name));
                 sb.AppendLine(FXML.GetSaveNode("Value", it.value));
                 sb.AppendLine("</Param>");
-                // This clears only the local reference; the entry stays in inTexts.
-                it = null;
             }
             sb.AppendLine("</CPMU_CONFIG>");
             SelfStore.saveConfig(sb.ToString());
@@ -756,17 +752,16 @@ namespace WindowsApplication1
         }
         public void setButtonColor()
         {
-            int n10 = 0;
-            Btread.BackgroundImage = (ImageList1.Images[n10]);
-            // Images are taken at every second index starting at n10. btResistor uses the fixed
+            Btread.BackgroundImage = (ImageList1.Images[0]);
+            // Images are taken at every second index starting at 0. btResistor uses the fixed
             // index 28, so ImageList1 needs at least 29 images or the indexer throws.
-            Btwrite.BackgroundImage = (ImageList1.Images[n10 + 2]);
-            Bthelp.BackgroundImage = (ImageList1.Images[n10 + 4]);
-            btabout.BackgroundImage = (ImageList1.Images[n10 + 6]);
-            btnLoad.BackgroundImage = (ImageList1.Images[n10 + 8]);
-            btnSave.BackgroundImage = (ImageList1.Images[n10 + 10]);
-            btnOpen.BackgroundImage = (ImageList1.Images[n10 + 12]);
-            btnProgram.BackgroundImage = (ImageList1.Images[n10 + 14]);
+            Btwrite.BackgroundImage = (ImageList1.Images[2]);
+            Bthelp.BackgroundImage = (ImageList1.Images[4]);
+            btabout.BackgroundImage = (ImageList1.Images[6]);
+            btnLoad.BackgroundImage = (ImageList1.Images[8]);
+            btnSave.BackgroundImage = (ImageList1.Images[10]);
+            btnOpen.BackgroundImage = (ImageList1.Images[12]);
+            btnProgram.BackgroundImage = (ImageList1.Images[14]);
             btResistor.BackgroundImage = (ImageList1.Images[28]);
         }
 
@@ -776,11 +771,9 @@ namespace WindowsApplication1
             // Searches the process's current working directory, which need not be the directory of
             // the executable.
             string[] dir = System.IO.Directory.GetFiles((System.IO.Directory.GetCurrentDirectory() + "\\"));
-            string[] loop13 = dir;
-            int loop14 = loop13.Length;
-            for (int i1 = 0; i1 < loop14; i1++)
+            for (int i1 = 0; i1 < dir.Length; i1++)
             {
-                filename = loop13[i1];
+                filename = dir[i1];
 
                 // Takes the last five characters and compares them in lower case, so "a.CPMU" and
                 // "a.cpmu" both match. The first match is returned; GetFiles gives no fixed order,
@@ -820,32 +813,27 @@ namespace WindowsApplication1
             // The number_ fields are used as the highest index, not as counts, because each loop
             // runs up to and including them; each array needs number_x + 1 filled entries.
             // ListLabel instead stops at Count - 1.
-            int loop15 = number_buttontext;
-            for (int index = 0; index <= loop15; index++)
+            for (int index = 0; index <= number_buttontext; index++)
             {
                 Buttontext[index].SetLevel(level);
             }
 
-            int loop16 = number_checkbox;
-            for (int index = 0; index <= loop16; index++)
+            for (int index = 0; index <= number_checkbox; index++)
             {
                 checkbo[index].SetLevel(level);
             }
 
-            int loop17 = number_combobox;
-            for (int index = 0; index <= loop17; index++)
+            for (int index = 0; index <= number_combobox; index++)
             {
                 combobo[index].SetLevel(level);
             }
 
-            int loop18 = number_groupbox;
-            for (int index = 0; index <= loop18; index++)
+            for (int index = 0; index <= number_groupbox; index++)
             {
                 groupbo[index].SetLevel(level);
             }
 
-            int loop19 = ListLabel.Count - 1;
-            for (int index = 0; index <= loop19; index++)
+            for (int index = 0; index <= ListLabel.Count - 1; index++)
             {
                 ListLabel[index].SetLevel(level);
             }
