@@ -241,42 +241,39 @@ namespace WindowsApplication1
 		[DebuggerNonUserCode]
 		private static void __ENCAddToList(object value)
 		{
-			List<WeakReference> obj = __ENCList;
-			lock (obj)
+			lock (__ENCList)
 			{
 				// Dead entries are purged only when the list is full, so it grows and compacts in
 				// turns. Example: Count 4 = Capacity 4 with entries 0 and 2 alive, entry 2 moves
 				// to slot 1, slots 2–3 are removed, and Capacity drops to 2 before the Add.
 				if (__ENCList.Count == __ENCList.Capacity)
 				{
-					int num = 0;
+					int ValueCanBeRemoved = 0;
 					// On the very first call Count and Capacity are both 0, so this is -1, the
 					// loop does not run and the RemoveRange call removes nothing.
-					int num2 = checked(__ENCList.Count - 1);
-					int num3 = num;
+					int LastIndex = checked(__ENCList.Count - 1);
+					int i = ValueCanBeRemoved;
 					while (true)
 					{
-						int num4 = num3;
-						int num5 = num2;
-						if (num4 <= num5)
+						if (i <= LastIndex)
 						{
-							WeakReference weakReference = __ENCList[num3];
-							if (weakReference.IsAlive)
+							if (__ENCList[i].IsAlive)
 							{
-								// Live entries are packed toward the front; num is always at or
-								// behind num3, so no live entry is overwritten before it is read.
-								if (num3 != num)
+								// Live entries are packed toward the front; ValueCanBeRemoved is
+								// always at or behind i, so no live entry is overwritten before it
+								// is read.
+								if (i != ValueCanBeRemoved)
 								{
-									__ENCList[num] = __ENCList[num3];
+									__ENCList[ValueCanBeRemoved] = __ENCList[i];
 								}
-								num = checked(num + 1);
+								ValueCanBeRemoved = checked(ValueCanBeRemoved + 1);
 							}
-							num3 = checked(num3 + 1);
+							i = checked(i + 1);
 							continue;
 						}
 						break;
 					}
-					__ENCList.RemoveRange(num, checked(__ENCList.Count - num));
+					__ENCList.RemoveRange(ValueCanBeRemoved, checked(__ENCList.Count - ValueCanBeRemoved));
 					__ENCList.Capacity = __ENCList.Count;
 				}
 				// The reference is weak, so this list never keeps a closed form alive.
@@ -536,13 +533,11 @@ namespace WindowsApplication1
 			this.PictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.PictureBox2.TabIndex = 23;
 			this.PictureBox2.TabStop = false;
-			System.Windows.Forms.ToolStripItemCollection items = this.mnuRW.Items;
-			System.Windows.Forms.ToolStripItem[] array = new System.Windows.Forms.ToolStripItem[2]
+			this.mnuRW.Items.AddRange(new System.Windows.Forms.ToolStripItem[2]
 			{
 				this.mnuReadOneByte,
 				this.mnuWriteOneByte
-			};
-			items.AddRange(array);
+			});
 			this.mnuRW.Name = "mnuRW";
 			this.mnuRW.Size = new System.Drawing.Size(103, 48);
 			this.mnuReadOneByte.Name = "mnuReadOneByte";
