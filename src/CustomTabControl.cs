@@ -72,22 +72,20 @@ public class CustomTabControl : TabControl
 		base.OnDrawItem(e);
 		Graphics graphics = e.Graphics;
 		// Left and Right follow Bottom in TabAlignment, so this is true only for vertical tabs.
-		bool flag = Alignment > TabAlignment.Bottom;
-		int num = 1;
+		bool vertical = Alignment > TabAlignment.Bottom;
+		int offset = 1;
 		if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
 		{
 			// The selected caption is drawn one pixel higher than the others.
-			num = -1;
+			offset = -1;
 		}
 		StringFormat stringFormat = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip);
-		StringFormat stringFormat2 = stringFormat;
-		stringFormat2.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
-		stringFormat2.Alignment = StringAlignment.Center;
-		stringFormat2.LineAlignment = StringAlignment.Center;
-		stringFormat2 = null;
+		stringFormat.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
+		stringFormat.Alignment = StringAlignment.Center;
+		stringFormat.LineAlignment = StringAlignment.Center;
 		Rectangle bounds = e.Bounds;
 		RectangleF layoutRectangle;
-		if (flag)
+		if (vertical)
 		{
 			checked
 			{
@@ -98,22 +96,22 @@ public class CustomTabControl : TabControl
 				transform.Translate(0f, bounds.Height - TabPages[0].Top);
 				transform.RotateAt(270f, new PointF(bounds.X, bounds.Y));
 				graphics.Transform = transform;
-				layoutRectangle = new RectangleF(bounds.Left - TabPages[0].Top, bounds.Top + num, bounds.Height, bounds.Width);
+				layoutRectangle = new RectangleF(bounds.Left - TabPages[0].Top, bounds.Top + offset, bounds.Height, bounds.Width);
 			}
 		}
 		else
 		{
-			layoutRectangle = new RectangleF(bounds.X, checked(bounds.Y + num), bounds.Width, bounds.Height);
+			layoutRectangle = new RectangleF(bounds.X, checked(bounds.Y + offset), bounds.Width, bounds.Height);
 		}
-		// -50 clears Grayed, Focus and Default. The rest must then be exactly Disabled (4) or
-		// exactly HotLight (64), so a selected tab keeps MenuText.
+		// -50 clears Selected, Focus and Default. The rest must then be exactly Disabled or
+		// exactly HotLight, so a tab in any other state keeps MenuText.
 		int state = (int)e.State & notsf;
 		Color color;
-		if (state == 4)
+		if (state == (int)DrawItemState.Disabled)
 		{
 			color = SystemColors.GrayText;
 		}
-		else if (state == 64)
+		else if (state == (int)DrawItemState.HotLight)
 		{
 			color = SystemColors.HotTrack;
 		}
@@ -123,7 +121,7 @@ public class CustomTabControl : TabControl
 		}
 		using Brush brush = new SolidBrush(color);
 		graphics.DrawString(TabPages[e.Index].Text, Font, brush, layoutRectangle, stringFormat);
-		if (flag)
+		if (vertical)
 		{
 			// Reset so the focus rectangle is drawn unrotated.
 			graphics.ResetTransform();
