@@ -53,7 +53,7 @@ namespace WindowsApplication1
                 {
                     // Mask with only the mark bits cleared, e.g. mark 0x04 gives 0xFB, so the
                     // other bits of the register are kept.
-                    byte tmp = (byte)((int)255 ^ mark);
+                    byte tmp = (byte)(255 ^ mark);
                     My.MyProject.Forms.FRMACT.register[register] &= tmp;
                 }
                 My.MyProject.Forms.FRMACT.upall();
@@ -82,7 +82,6 @@ namespace WindowsApplication1
                 catch (System.Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    var e12 = ex;
                     ProjectData.ClearProjectError();
                 }
 
@@ -121,12 +120,10 @@ namespace WindowsApplication1
             Point poi = new Point();
 
             int lengt = Strings.Len(s);
-            int start = 1;
-            int end1 = lengt;
-            int i1 = start;
+            int i1 = 1;
             while (true)
             {
-                if (i1 <= end1)
+                if (i1 <= lengt)
                 {
                     if (Operators.CompareString(Strings.Mid(s, i1, 1), ",", false) != 0)
                     {
@@ -151,7 +148,6 @@ namespace WindowsApplication1
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var e12 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -216,10 +212,8 @@ namespace WindowsApplication1
             string[] arr = Strings.Split(value, (","));
             try
             {
-                int loopstart = 0;
-                int loopend = checked(arr.Length - 1)+1;
-                int i = loopstart;
-                while (i != loopend)
+                int i = 0;
+                while (i != arr.Length)
                 {
                     // Entries that Trimall leaves empty are skipped, so item N is the Nth
                     // non-blank entry; the entry is added untrimmed.
@@ -232,7 +226,6 @@ namespace WindowsApplication1
             {
 
                 ProjectData.SetProjectError(ex);
-                var e12 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -241,8 +234,6 @@ namespace WindowsApplication1
         private void combo_drawitem(object sender, DrawItemEventArgs e)
         {
             var g = e.Graphics;
-
-            Brush fgBrush = SystemBrushes.WindowText;
 
             bool selected = (e.State & DrawItemState.Selected) != 0;
             bool edit = (e.State & DrawItemState.ComboBoxEdit) != 0; // Drawing from ComboBox as textbox
@@ -260,8 +251,6 @@ namespace WindowsApplication1
                 g.FillRectangle(Brushes.White, e.Bounds);
 
 
-            fgBrush = null;
-            inner = new Rectangle();
             string s;
             try
             {
@@ -272,16 +261,14 @@ namespace WindowsApplication1
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var ex2 = ex;
                 s = "";
                 ProjectData.ClearProjectError();
             }
 
             using var centeredStyle = new StringFormat();
-            var layoutRectangle = e.Bounds;
             centeredStyle.Alignment = StringAlignment.Center;
 
-            g.DrawString(s, combo.Font, Brushes.Black, layoutRectangle, centeredStyle);
+            g.DrawString(s, combo.Font, Brushes.Black, e.Bounds, centeredStyle);
         }
 
         public void addsize(string s)
@@ -312,12 +299,10 @@ namespace WindowsApplication1
         {
             Point poi = new Point();
             int lengt = Strings.Len(s);
-            int start = 1;
-            int end1 = lengt;
-            int i1 = start;
+            int i1 = 1;
             while (true)
             {
-                if (i1 <= end1)
+                if (i1 <= lengt)
                 {
                     if (Operators.CompareString(Strings.Mid(s, i1, 1), ",", false) != 0)
                     {
@@ -337,7 +322,6 @@ namespace WindowsApplication1
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var e12 = ex;
                 ProjectData.ClearProjectError();
             }
             return poi;
@@ -390,12 +374,10 @@ namespace WindowsApplication1
             Point poi = new Point();
 
             int lengt = Strings.Len(s);
-            int start = 1;
-            int end1 = lengt;
-            int i1 = start;
+            int i1 = 1;
             while (true)
             {
-                if (i1 <= end1)
+                if (i1 <= lengt)
                 {
                     if (Operators.CompareString(Strings.Mid(s, i1, 1), ",", false) != 0)
                     {
@@ -415,7 +397,6 @@ namespace WindowsApplication1
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var e12 = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -469,11 +450,10 @@ namespace WindowsApplication1
 
             // des is replaced by a new object, so the caller's earlier Sbit is left unchanged.
             des = new Sbit(0, 0);
-            var target = des;
 
-            target.RegisterIndex = this.RegisterIndex;
-            target.BitIndex = this.BitIndex;
-            target.type = this.type;
+            des.RegisterIndex = this.RegisterIndex;
+            des.BitIndex = this.BitIndex;
+            des.type = this.type;
         }
 
     }
@@ -486,8 +466,7 @@ namespace WindowsApplication1
         {
             get
             {
-                int Count = Items.Count;
-                return Count;
+                return Items.Count;
             }
         }
 
@@ -504,10 +483,8 @@ namespace WindowsApplication1
             des = new Sbits();
             if (this.Count > 0)
             {
-                int loopstart = 0;
-                int loopend = this.Count - 1 + 1;
-                int i = loopstart;
-                while (i != loopend)
+                int i = 0;
+                while (i != this.Count)
                 {
                     // The new list holds the same Sbit objects, so changing an item through either
                     // list changes both.
@@ -519,10 +496,8 @@ namespace WindowsApplication1
 
         public void Setbitarr(int value)
         {
-            int loopstart = 0;
-            int loopend = Items.Count - 1;
-            int i = loopstart;
-            while (i <= loopend)
+            int i = 0;
+            while (i <= Items.Count - 1)
             {
                 // Items[0] is the most significant bit of value: with 3 items, value 5 (binary
                 // 101) sets item 0, clears item 1 and sets item 2. The items may sit in different
@@ -541,18 +516,15 @@ namespace WindowsApplication1
         public int GetBitsvalue()
         {
             int value = 0;
-            int loopstart = 0;
-            int loopend = Items.Count - 1;
-            int i = loopstart;
-            while (i <= loopend)
+            int i = 0;
+            while (i <= Items.Count - 1)
             {
                 // Reads the bits most significant first, the reverse of Setbitarr: item bits 1,0,1
                 // give 5. An empty list gives 0.
                 value = value * 2 + this.GetBitValue(Items[i].RegisterIndex, Items[i].BitIndex);
                 i = i + 1;
             }
-            int locald = value;
-            return locald;
+            return value;
         }
 
         private byte GetBitValue(int rindex, int bitindex)
@@ -566,10 +538,8 @@ namespace WindowsApplication1
 
         public bool InRegister(int index)
         {
-            int loopstart = 0;
-            int loopend = Items.Count - 1;
-            int i = loopstart;
-            while (i <= loopend)
+            int i = 0;
+            while (i <= Items.Count - 1)
             {
                 // True when any bit of this field lives in the given register, so a field spread
                 // over several registers refreshes for each of them.
@@ -625,10 +595,8 @@ namespace WindowsApplication1
             string[] arr = Strings.Split(value, ",");
             try
             {
-                int loopstart = 0;
-                int loopend = checked(arr.Length - 1)+1;
-                int i = loopstart;
-                while (i != loopend)
+                int i = 0;
+                while (i != arr.Length)
                 {
                     // Blank entries are skipped, so positions in arr follow the non-blank entries
                     // in order.
@@ -637,7 +605,7 @@ namespace WindowsApplication1
                         this.numarr = checked(this.numarr + 1);
                         // CopyArray keeps the earlier entries while growing the array by one for
                         // each kept entry.
-                        this.arr = (string[])Utils.CopyArray((Array)this.arr, new string[checked(this.numarr + 1)]);
+                        this.arr = (string[])Utils.CopyArray(this.arr, new string[checked(this.numarr + 1)]);
                         this.arr[this.numarr] = arr[i];
                     }
                     i = checked(i + 1);
@@ -646,7 +614,6 @@ namespace WindowsApplication1
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var e12 = ex;
                 ProjectData.ClearProjectError();
             }
         }
