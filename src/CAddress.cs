@@ -53,12 +53,12 @@ namespace WindowsApplication1
 		{
 			try
 			{
-				int S2;
-				S2 = To_Byte(v);
+				int addr;
+				addr = To_Byte(v);
 				// The first matching entry wins; with no match the selection stays as it was.
 				for (int i = 0; i <= address.Length - 1; i++)
 				{
-					if (address[i] == S2)
+					if (address[i] == addr)
 					{
 						Combo.SelectedIndex = i;
 						break;
@@ -94,7 +94,6 @@ namespace WindowsApplication1
 		void combo_drawitem(System.Object sender, System.Windows.Forms.DrawItemEventArgs e)
 		{
 			System.Drawing.Graphics g = e.Graphics;
-			System.Drawing.Brush B = System.Drawing.SystemBrushes.WindowText;
 			bool Selected = false;
 			bool forEdit = false;
 			Selected = (e.State & System.Windows.Forms.DrawItemState.Selected) != 0;
@@ -113,9 +112,6 @@ namespace WindowsApplication1
 				Bc = System.Drawing.Brushes.White;
 				g.FillRectangle(Bc, e.Bounds);
 			}
-			B = null;
-			Bc = null;
-			R = new System.Drawing.Rectangle();
 			String S;
 			try
 			{
@@ -128,10 +124,9 @@ namespace WindowsApplication1
 				ex.ToString();
 			}
 			using System.Drawing.StringFormat format1 = new System.Drawing.StringFormat();
-			System.Drawing.RectangleF R2 = e.Bounds;
 
 			format1.Alignment = System.Drawing.StringAlignment.Center;
-			g.DrawString(S, Combo.Font, System.Drawing.Brushes.Black, R2, format1);
+			g.DrawString(S, Combo.Font, System.Drawing.Brushes.Black, e.Bounds, format1);
 
 		}
 
@@ -249,9 +244,7 @@ namespace WindowsApplication1
 		/// </summary>
 		public void WriteControl(byte[] arr)
 		{
-			System.Boolean bret = false;
-
-			bret = Mfunction.USBDEVICE.WriteToBulk(arr);
+			Mfunction.USBDEVICE.WriteToBulk(arr);
 		}
 
 		/// <summary>
@@ -303,29 +296,29 @@ namespace WindowsApplication1
 		{
 			if ((s[0] < 48) | (s[0] > 57))
 			{
-				string S2;
-				S2 = s.ToUpper();
-				if ((S2 == "A"))
+				string upper;
+				upper = s.ToUpper();
+				if ((upper == "A"))
 				{
 					return 10;
 				}
-				else if ((S2 == "B"))
+				else if ((upper == "B"))
 				{
 					return 11;
 				}
-				else if ((S2 == "C"))
+				else if ((upper == "C"))
 				{
 					return 12;
 				}
-				else if ((S2 == "D"))
+				else if ((upper == "D"))
 				{
 					return 13;
 				}
-				else if ((S2 == "E"))
+				else if ((upper == "E"))
 				{
 					return 14;
 				}
-				else if ((S2 == "F"))
+				else if ((upper == "F"))
 				{
 					return 15;
 				}
@@ -335,7 +328,7 @@ namespace WindowsApplication1
 				return checked((System.Byte)System.Math.Round(Microsoft.VisualBasic.Conversion.Val(s)));
 			}
 
-            return (System.Byte)((System.Double)0);
+            return 0;
 		}
 	}
 }
