@@ -60,14 +60,14 @@ namespace WindowsApplication1
 		/// </summary>
 		public void addnewlocate(string s)
 		{
-			System.Drawing.Point oldlocate;
-			oldlocate = topoint(s);
+			System.Drawing.Point point;
+			point = topoint(s);
 
-			this.butto.Location = new System.Drawing.Point(butto.Location.X - this.locate.X + oldlocate.X, butto.Location.Y - this.locate.Y + oldlocate.Y);
-			this.textbo.Location = new System.Drawing.Point(textbo.Location.X - this.locate.X + oldlocate.X, textbo.Location.Y - this.locate.Y + oldlocate.Y);
+			this.butto.Location = new System.Drawing.Point(butto.Location.X - this.locate.X + point.X, butto.Location.Y - this.locate.Y + point.Y);
+			this.textbo.Location = new System.Drawing.Point(textbo.Location.X - this.locate.X + point.X, textbo.Location.Y - this.locate.Y + point.Y);
 
 
-			this.locate = oldlocate;
+			this.locate = point;
 
 		}
 
@@ -77,15 +77,15 @@ namespace WindowsApplication1
 		}
 		public void locatebutton(string s)
 		{
-			System.Drawing.Point oldlocate;
-			oldlocate = topoint(s);
-			this.butto.Location = new System.Drawing.Point(oldlocate.X + this.locate.X, oldlocate.Y + this.locate.Y);
+			System.Drawing.Point point;
+			point = topoint(s);
+			this.butto.Location = new System.Drawing.Point(point.X + this.locate.X, point.Y + this.locate.Y);
 		}
 		public void sizebutton(string s)
 		{
-			System.Drawing.Point oldlocate;
-			oldlocate = topoint(s);
-			this.butto.Size = new System.Drawing.Size(oldlocate.X, oldlocate.Y);
+			System.Drawing.Point point;
+			point = topoint(s);
+			this.butto.Size = new System.Drawing.Size(point.X, point.Y);
 
 		}
 		/// <summary>
@@ -107,15 +107,15 @@ namespace WindowsApplication1
 
 		public void locatetext(string s)
 		{
-			System.Drawing.Point oldlocate;
-			oldlocate = topoint(s);
-			this.textbo.Location = new System.Drawing.Point(oldlocate.X + this.locate.X, oldlocate.Y + this.locate.Y);
+			System.Drawing.Point point;
+			point = topoint(s);
+			this.textbo.Location = new System.Drawing.Point(point.X + this.locate.X, point.Y + this.locate.Y);
 		}
 		public void sizetextbox(string s)
 		{
-			System.Drawing.Point oldlocate;
-			oldlocate = topoint(s);
-			this.textbo.Size = new System.Drawing.Size(oldlocate.X, oldlocate.Y);
+			System.Drawing.Point point;
+			point = topoint(s);
+			this.textbo.Size = new System.Drawing.Size(point.X, point.Y);
 		}
 		/// <summary>
 		/// Reads "x,y" with Val; fewer than two parts give (0,0), and extra parts are ignored.
@@ -127,9 +127,7 @@ namespace WindowsApplication1
 			StringArray = s.Split(',');
 			if (StringArray.Length > 1)
 			{
-				System.Drawing.Point vp;
-				vp = new System.Drawing.Point(((int)System.Math.Round(Microsoft.VisualBasic.Conversion.Val(StringArray[0]))), ((int)System.Math.Round(Microsoft.VisualBasic.Conversion.Val(StringArray[1]))));
-				return vp;
+				return new System.Drawing.Point(((int)System.Math.Round(Microsoft.VisualBasic.Conversion.Val(StringArray[0]))), ((int)System.Math.Round(Microsoft.VisualBasic.Conversion.Val(StringArray[1]))));
 			}
 			else
 			{
@@ -148,10 +146,10 @@ namespace WindowsApplication1
 			}
 			else
 			{
-				System.Byte vv;
+				System.Byte mask;
 				// Inverse mask, e.g. mark 0x04 gives 0xFB, which clears only that bit.
-				vv = ((byte)(mark ^ 0xFF));
-				My.MyProject.Forms.FRMACT.register[register] = ((byte)(My.MyProject.Forms.FRMACT.register[register] & vv));
+				mask = ((byte)(mark ^ 0xFF));
+				My.MyProject.Forms.FRMACT.register[register] = ((byte)(My.MyProject.Forms.FRMACT.register[register] & mask));
 				textbo.Text = "0";
 
 			}
