@@ -23,12 +23,12 @@ namespace WindowsApplication1
 		}
 		private void Frmabout_Paint(object sender, PaintEventArgs e)
 		{
-			using Pen vpen55 = new Pen(Color.Blue, 1);
+			using Pen pen = new Pen(Color.Blue, 1);
 			e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
 			// Joins Picb's right end to Pico's left end; the second line, one pixel over, thickens
 			// the join.
-			e.Graphics.DrawLine(vpen55, (Picb.Location.X + Picb.Size.Width - 1), Picb.Location.Y, Pico.Location.X, Pico.Location.Y);
-			e.Graphics.DrawLine(vpen55, (Picb.Location.X - 1 + Picb.Size.Width), Picb.Location.Y, Pico.Location.X + 1, Pico.Location.Y);
+			e.Graphics.DrawLine(pen, (Picb.Location.X + Picb.Size.Width - 1), Picb.Location.Y, Pico.Location.X, Pico.Location.Y);
+			e.Graphics.DrawLine(pen, (Picb.Location.X - 1 + Picb.Size.Width), Picb.Location.Y, Pico.Location.X + 1, Pico.Location.Y);
 		}
         private void Timer1_Tick(object sender, EventArgs e)
         {

@@ -25,8 +25,8 @@ namespace WindowsApplication1
 
             updateSize();
 
-            Panel1.Anchor = (System.Windows.Forms.AnchorStyles)((int)System.Windows.Forms.AnchorStyles.Top | (int)System.Windows.Forms.AnchorStyles.Bottom | (int)System.Windows.Forms.AnchorStyles.Left);
-            TabOutput.Anchor = (System.Windows.Forms.AnchorStyles)((int)System.Windows.Forms.AnchorStyles.Top | (int)System.Windows.Forms.AnchorStyles.Bottom | (int)System.Windows.Forms.AnchorStyles.Left | (int)System.Windows.Forms.AnchorStyles.Right);
+            Panel1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            TabOutput.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 
             TabOutput.SelectedIndexChanged += new System.EventHandler(SelectedIndexChanged);
         }
@@ -51,16 +51,14 @@ namespace WindowsApplication1
 
         public void setup(string[] tabname, int Ntab)
         {
-            CustomTabControl k = TabOutput;
-            k.TabPages.Clear();
+            TabOutput.TabPages.Clear();
             // The loop fills only indexes 0 to Ntab. With Ntab = 3 the pages are Basic, Advanced,
             // tabname[1] and tabname[2], so tabname needs at least Ntab entries.
             var _Tab = new System.Windows.Forms.TabPage[Ntab + 1 + 1];
 
             int i;
             {
-                int loopTo = Ntab;
-                for (i = 0; i <= loopTo; i++)
+                for (i = 0; i <= Ntab; i++)
                 {
                     _Tab[i] = new System.Windows.Forms.TabPage();
                     switch (i)
@@ -87,13 +85,11 @@ namespace WindowsApplication1
                     _Tab[i].BackColor = System.Drawing.Color.White;
                 }
             }
-            k.Size = new System.Drawing.Size(750, 422);
-            k.Location = new System.Drawing.Point(0, 0);
-            k.Alignment = System.Windows.Forms.TabAlignment.Left;
-            k.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
-            k.ItemSize = new System.Drawing.Size(30, 120);
-
-            k = null;
+            TabOutput.Size = new System.Drawing.Size(750, 422);
+            TabOutput.Location = new System.Drawing.Point(0, 0);
+            TabOutput.Alignment = System.Windows.Forms.TabAlignment.Left;
+            TabOutput.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
+            TabOutput.ItemSize = new System.Drawing.Size(30, 120);
         }
 
         private void SelectedIndexChanged(object sender, System.EventArgs e)
