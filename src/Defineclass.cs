@@ -160,19 +160,19 @@ namespace WindowsApplication1
             {
                 case "write":
                     {
-                        string[] var = item.Value.Split(',');
+                        string[] fields = item.Value.Split(',');
                         List<BRegister> list = new List<BRegister>();
                         int i, count;
                         // The value is flat address,value pairs. For example "10,20,11,21" has
                         // length 4, so count is 1 and two registers are written. A field left
                         // over at an odd length is dropped.
-                        count =(int) Math.Floor((double)var.Length / 2 - 1);
+                        count =(int) Math.Floor((double)fields.Length / 2 - 1);
                         for (i = 0; i <= count; i++)
                         {
                             list.Add(new BRegister()
                             {
-                                Address = Mfunction.HexToByte(var[2 * i]),
-                                Value = Mfunction.HexToByte(var[2 * i + 1])
+                                Address = Mfunction.HexToByte(fields[2 * i]),
+                                Value = Mfunction.HexToByte(fields[2 * i + 1])
                             });
                         }
                         WindowsApplication1.My.MyProject.Forms.FRMACT.write(list);
@@ -180,43 +180,43 @@ namespace WindowsApplication1
                     }
                 case "readregs":
                     {
-                        string[] var = item.Value.Split(',');
+                        string[] fields = item.Value.Split(',');
                         List<byte> list = new List<byte>();
                         int i, count;
-                        count = var.Length - 1;
+                        count = fields.Length - 1;
                         for (i = 0; i <= count; i++)
                         {
-                            list.Add(Mfunction.HexToByte(var[i]));
+                            list.Add(Mfunction.HexToByte(fields[i]));
                         }
                         WindowsApplication1.My.MyProject.Forms.FRMACT.readbackbytes(list.ToArray());
                         break;
                     }
                 case "writeregs":
                     {
-                        string[] var = item.Value.Split(',');
+                        string[] fields = item.Value.Split(',');
                         List<byte> list = new List<byte>();
                         int i, count;
-                        count = var.Length - 1;
+                        count = fields.Length - 1;
                         for (i = 0; i <= count; i++)
                         {
-                            list.Add(Mfunction.HexToByte(var[i]));
+                            list.Add(Mfunction.HexToByte(fields[i]));
                         }
                         WindowsApplication1.My.MyProject.Forms.FRMACT.Writebytes(list.ToArray());
                         break;
                     }
                 case "readmarks":
                     {
-                        string[] var = item.Value.Split(',');
+                        string[] fields = item.Value.Split(',');
                         List<BRegister> list = new List<BRegister>();
                         int i, count;
                         // The fields are address,mark pairs. Value is left at its default.
-                        count = (int)Math.Floor((double)var.Length / 2 - 1);
+                        count = (int)Math.Floor((double)fields.Length / 2 - 1);
                         for (i = 0; i <= count; i++)
                         {
                             list.Add(new BRegister()
                             {
-                                Address = Mfunction.HexToByte(var[2 * i]),
-                                Mark = Mfunction.HexToByte(var[2 * i + 1])
+                                Address = Mfunction.HexToByte(fields[2 * i]),
+                                Mark = Mfunction.HexToByte(fields[2 * i + 1])
                             });
                         }
                         WindowsApplication1.My.MyProject.Forms.FRMACT.readmarkbytes(list);
@@ -224,20 +224,20 @@ namespace WindowsApplication1
                     }
                 case "writedelay":
                     {
-                        String[] var = item.Value.Split(',');
+                        String[] fields = item.Value.Split(',');
                         List<BRegister> list = new List<BRegister>();
                         int i, count;
                         // The fields are address,value,delay triples. The delay is parsed as a
                         // decimal, multiplied by 10 and taken modulo 256 before rounding, so "1.5"
                         // becomes 15.
-                        count = (int)Math.Floor((double)var.Length / 3 - 1);
+                        count = (int)Math.Floor((double)fields.Length / 3 - 1);
                         for (i = 0; i <= count; i++)
                         {
                             list.Add(new BRegister()
                             {
-                                Address = Mfunction.HexToByte(var[3 * i]),
-                                Value = Mfunction.HexToByte(var[3 * i + 1]),
-                                Mark = (byte)Math.Round(Conversion.Val(var[3 * i + 2]) * 10 % 256)
+                                Address = Mfunction.HexToByte(fields[3 * i]),
+                                Value = Mfunction.HexToByte(fields[3 * i + 1]),
+                                Mark = (byte)Math.Round(Conversion.Val(fields[3 * i + 2]) * 10 % 256)
                             });
                         }
                         WindowsApplication1.My.MyProject.Forms.FRMACT.WriteDelay(list);
@@ -245,19 +245,19 @@ namespace WindowsApplication1
                     }
                 case "writemark":
                     {
-                        String[] var = item.Value.Split(',');
+                        String[] fields = item.Value.Split(',');
                         List<BRegister> list = new List<BRegister>();
                         int i, count;
                         // The fields are address,mark,value triples. The mark comes second here,
                         // while writedelay puts the value second.
-                        count = (int)Math.Floor((double)var.Length / 3 - 1);
+                        count = (int)Math.Floor((double)fields.Length / 3 - 1);
                         for (i = 0; i <= count; i++)
                         {
                             list.Add(new BRegister()
                             {
-                                Address = Mfunction.HexToByte(var[3 * i]),
-                                Mark = Mfunction.HexToByte(var[3 * i + 1]),
-                                Value = Mfunction.HexToByte(var[3 * i + 2])
+                                Address = Mfunction.HexToByte(fields[3 * i]),
+                                Mark = Mfunction.HexToByte(fields[3 * i + 1]),
+                                Value = Mfunction.HexToByte(fields[3 * i + 2])
                             });
                         }
                         WindowsApplication1.My.MyProject.Forms.FRMACT.WriteMark(list, false);
@@ -265,21 +265,21 @@ namespace WindowsApplication1
                     }
                 case "writeex":
                     {
-                        String[] var = item.Value.Split(',');
+                        String[] fields = item.Value.Split(',');
                         List<BRegister> list = new List<BRegister>();
                         byte id;
                         int i, count;
-                        id = Mfunction.HexToByte(var[0]);
+                        id = Mfunction.HexToByte(fields[0]);
                         // The first field is the id and the remaining fields are address,value
                         // pairs. For example "01,10,20,11,21" gives (5 - 1) / 2 - 1 = 1, so two
                         // registers are written.
-                        count = (int)Math.Floor(Conversion.Val(var.Length - 1) / 2 - 1);
+                        count = (int)Math.Floor((double)(fields.Length - 1) / 2 - 1);
                         for (i = 0; i <= count; i++)
                         {
                             list.Add(new BRegister()
                             {
-                                Address = Mfunction.HexToByte(var[2 * i + 1]),
-                                Value = Mfunction.HexToByte(var[2 * i + 2])
+                                Address = Mfunction.HexToByte(fields[2 * i + 1]),
+                                Value = Mfunction.HexToByte(fields[2 * i + 2])
                             });
                         }
                         WindowsApplication1.My.MyProject.Forms.FRMACT.WriteEx(id, list, false);
@@ -299,10 +299,10 @@ namespace WindowsApplication1
                 // "true". A failure neither shows anything nor stops the sequence.
                 case "codingverify":
                     {
-                        bool var = WindowsApplication1.My.MyProject.Forms.FRMACT.VerifyCoding();
+                        bool verified = WindowsApplication1.My.MyProject.Forms.FRMACT.VerifyCoding();
                         if (Strings.LCase(Functions.Trimall(item.Value)) == "true")
                         {
-                            if (var)
+                            if (verified)
                             {
                                 MessageBox.Show("Verify successfull!");
                             }
@@ -394,17 +394,17 @@ namespace WindowsApplication1
                 // No stops it.
                 case "message":
                     {
-                        String[] var = Strings.Split(item.Value, "#");
+                        String[] fields = Strings.Split(item.Value, "#");
                         String title, msg;
-                        if (var.Length > 1)
+                        if (fields.Length > 1)
                         {
-                            title = var[0];
-                            msg = var[1];
+                            title = fields[0];
+                            msg = fields[1];
                         }
                         else
                         {
                             title = "";
-                            msg = var[0];
+                            msg = fields[0];
                         }
 
                         if (MessageBox.Show(msg, title, MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
@@ -649,11 +649,11 @@ namespace WindowsApplication1
         }
         public void SaveText(ref string DesText)
         {
-            int i, DeviceCount;
+            int i, count;
             DesText = DesText + "<Product>\r\n";
                 DesText = DesText + "<Name>" + System.Security.SecurityElement.Escape(_Name) + "</Name>\r\n";
-            DeviceCount = _registers.Count - 1;
-            for (i = 0; i <= DeviceCount; i++)
+            count = _registers.Count - 1;
+            for (i = 0; i <= count; i++)
             {
                 _registers[i].SaveText(ref DesText);
             }
@@ -668,9 +668,9 @@ namespace WindowsApplication1
         public void Save(string path)
         {
             // CreateText overwrites an existing file at the path.
-            var reader= System.IO.File.CreateText(path);
-            reader.Write(GetClearText());
-            reader.Close();
+            var writer= System.IO.File.CreateText(path);
+            writer.Write(GetClearText());
+            writer.Close();
         }
         /// <summary>
         /// Only the first Product element is read, and finding one returns true even if it holds no
@@ -738,14 +738,14 @@ namespace WindowsApplication1
         }
         public void OpenDialog()
         {
-            OpenFileDialog saveFileDialog = new OpenFileDialog();
-            saveFileDialog.Filter = "XML file (*.xml)|*.xml";
-            saveFileDialog.AddExtension = true;
-            if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Filter = "XML file (*.xml)|*.xml";
+            openFileDialog.AddExtension = true;
+            if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // The result of Open is ignored here, so a bad file leaves the product partly or
                 // fully reset without any message.
-                Open(saveFileDialog.FileName);
+                Open(openFileDialog.FileName);
             }
         }
     }

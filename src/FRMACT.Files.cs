@@ -35,8 +35,8 @@ namespace WindowsApplication1
             count = lines.Length - 1;
             for (i = 1; i <= count; i++)
             {
-                string[] var = lines[i].Split(',');
-                UpdateByte(Mfunction.HexToByte(var[0]), Mfunction.HexToByte(var[1]));
+                string[] fields = lines[i].Split(',');
+                UpdateByte(Mfunction.HexToByte(fields[0]), Mfunction.HexToByte(fields[1]));
             }
             upall();
             return true;
