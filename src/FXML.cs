@@ -86,8 +86,7 @@ namespace WindowsApplication1
         public static string[] GetFiles()
         {
             using IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
-            string[] fileNames = store.GetFileNames("*.*");
-            return fileNames;
+            return store.GetFileNames("*.*");
         }
 
         public static void saveConfig(string content)
@@ -106,8 +105,7 @@ namespace WindowsApplication1
                 //retrieve the saved settings
                 if (file == "CPMU_CFG.XML")
                 {
-                    string content = ReadFile(file);
-                    return content;
+                    return ReadFile(file);
                 }
             }
             // An empty string means no configuration has been saved yet.

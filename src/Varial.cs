@@ -88,9 +88,8 @@ namespace WindowsApplication1
         public static int Existed(string name)
         {
             int i = 0;
-            int iLoopTo = Item.Count - 1;
 
-            for (i = 0; i <= iLoopTo; i++)
+            for (i = 0; i <= Item.Count - 1; i++)
             {
                 // Check if a variable of this name already exists
                 if ((globalfunction.Compare(Item[i].name, name)))
@@ -128,8 +127,7 @@ namespace WindowsApplication1
         public static void Update(string name, double value)
         {
             int i = 0;
-            int iLoopTo = Item.Count - 1;
-            for (i = 0; i <= iLoopTo; i++)
+            for (i = 0; i <= Item.Count - 1; i++)
             {
                 if (globalfunction.Compare(name, Item[i].name))
                 {
@@ -146,8 +144,7 @@ namespace WindowsApplication1
         public static string Replace(string s)
         {
             int i = 0;
-            int iLoopTo = Item.Count - 1;
-            for (i = 0; i <= iLoopTo; i++)
+            for (i = 0; i <= Item.Count - 1; i++)
             {
                 if (globalfunction.Compare(s, Item[i].name))
                 {

@@ -110,15 +110,13 @@ namespace WindowsApplication1
         public static string ProductPath(string name)
         {
             // Product files sit directly in the startup folder with the ".axml" extension.
-            string path = startupPath() + "\\" + name + ".axml";
-            return path;
+            return startupPath() + "\\" + name + ".axml";
         }
 
         public static string ScriptPath(string Name)
         {
             // Script files sit in the Script subfolder with the ".xml" extension.
-            string path = startupPath() + @"\Script\" + Name + ".xml";
-            return path;
+            return startupPath() + @"\Script\" + Name + ".xml";
         }
 
         public static string ReadText(string path, bool decrypt = false)
@@ -231,8 +229,7 @@ namespace WindowsApplication1
 
         public static string ReplaceRegister(string bitname)
         {
-            string str = bitname;
-            return str;
+            return bitname;
         }
 
         public static List<string> SplitString2Varial(string s)
@@ -240,12 +237,11 @@ namespace WindowsApplication1
             List<string> variables = new List<string>();
             int position = 1; // pos在Mid方法中是从1而不是从0开始
             int len = Strings.Len(s);
-            var loopTo = len;
             var item = default(string);
             string variable = "";
 
             // Strings.Mid is 1-based, so the loop runs from 1 to the length inclusive.
-            for (int i = position; i <= loopTo; i++)
+            for (int i = position; i <= len; i++)
             {
                 item = Strings.Mid(s, i, 1);
 
@@ -270,11 +266,8 @@ namespace WindowsApplication1
 
         public static double Calculate(string v, Product product)
         {
-            List<string> variables = new List<string>();
-            variables = SplitString2Varial(Functions.Trimall(v));
-            int loopTo = 0;
-            int loopTo1 = variables.Count - 1;
-            for (int i = loopTo; i <= loopTo1; i++)
+            List<string> variables = SplitString2Varial(Functions.Trimall(v));
+            for (int i = 0; i <= variables.Count - 1; i++)
             {
                 // 1文字の式と関数を除く
                 if (variables[i].Length == 1)
@@ -320,18 +313,14 @@ namespace WindowsApplication1
             }
             // Tokens are rejoined with no separators, so the expression text is the input minus
             // whatever Trimall removes, with names replaced by numbers.
-            double eval = Conversions.ToDouble(MMath.Calcs.Eval(Functions.Trimall(string.Join("", variables.ToArray()))));
-            return eval;
+            return Conversions.ToDouble(MMath.Calcs.Eval(Functions.Trimall(string.Join("", variables.ToArray()))));
         }
 
         public static double Calculate(string v)
         {
-            List<string> variables = new List<string>();
-            variables = SplitString2Varial(Functions.Trimall(v));
-            int loopTo = 0;
-            int loopTo1 = variables.Count - 1;
+            List<string> variables = SplitString2Varial(Functions.Trimall(v));
 
-            for (int i = loopTo; i <= loopTo1; i++)
+            for (int i = 0; i <= variables.Count - 1; i++)
             {
                 // 1文字の式と関数を除く
                 if (variables[i].Length == 1)
@@ -366,8 +355,7 @@ namespace WindowsApplication1
                     }
                 }
             }
-            double eval = Conversions.ToDouble(MMath.Calcs.Eval(Functions.Trimall(string.Join("", variables.ToArray()))));
-            return eval;
+            return Conversions.ToDouble(MMath.Calcs.Eval(Functions.Trimall(string.Join("", variables.ToArray()))));
         }
     }
 }
