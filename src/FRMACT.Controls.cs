@@ -636,13 +636,13 @@ namespace WindowsApplication1
         public void openSetting()
         {
 
-            string fn = SelfStore.ReadConfig();
+            string content = SelfStore.ReadConfig();
 
-            // A null or empty name from ReadConfig means there is nothing to load, and the inputs
+            // A null or empty text from ReadConfig means there is nothing to load, and the inputs
             // keep their current values.
-            if (!(string.IsNullOrEmpty(fn)))
+            if (!(string.IsNullOrEmpty(content)))
             {
-                XmlNode doc = FXML.ReadXML(fn, "CPMU_CONFIG");
+                XmlNode doc = FXML.ReadXML(content, "CPMU_CONFIG");
                 if (!(doc == null))
                 {
                     XmlNodeList nodes = doc.SelectNodes("./Param");
@@ -770,10 +770,10 @@ namespace WindowsApplication1
             string filename;
             // Searches the process's current working directory, which need not be the directory of
             // the executable.
-            string[] dir = System.IO.Directory.GetFiles((System.IO.Directory.GetCurrentDirectory() + "\\"));
-            for (int i1 = 0; i1 < dir.Length; i1++)
+            string[] files = System.IO.Directory.GetFiles((System.IO.Directory.GetCurrentDirectory() + "\\"));
+            for (int i1 = 0; i1 < files.Length; i1++)
             {
-                filename = dir[i1];
+                filename = files[i1];
 
                 // Takes the last five characters and compares them in lower case, so "a.CPMU" and
                 // "a.cpmu" both match. The first match is returned; GetFiles gives no fixed order,
