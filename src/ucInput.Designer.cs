@@ -94,15 +94,15 @@ namespace WindowsApplication1
             [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.ComponentModel.CancelEventHandler obj = this.txtValue_Validating;
+                System.ComponentModel.CancelEventHandler txtValue_Validating_1 = this.txtValue_Validating;
                 if (_txtValue != null)
                 {
-                    _txtValue.Validating -= obj;
+                    _txtValue.Validating -= txtValue_Validating_1;
                 }
                 _txtValue = value;
                 if (_txtValue != null)
                 {
-                    _txtValue.Validating += obj;
+                    _txtValue.Validating += txtValue_Validating_1;
                 }
             }
         }
